@@ -1,0 +1,6 @@
+using renritia.Controllers;
+
+namespace renritia.Components.Communication
+{
+    public delegate void ForecastNotificationsEventHandler(object sender, mForecastNotificationsEventArgs args);
+}

@@ -1,0 +1,10 @@
+namespace renritia.Components
+{
+    public enum Currency
+    {
+        USD = 1,
+        UAH,
+        RUR,
+        EUR
+    }
+}

@@ -1,0 +1,8 @@
+namespace renritia.Components
+{
+    public enum LotType
+    {
+        Fix = 0, 
+        Percent = 1
+    }
+}

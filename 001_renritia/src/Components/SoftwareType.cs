@@ -1,0 +1,8 @@
+namespace renritia.Components
+{
+    public enum SoftwareType
+    {
+        renritia = 0,
+        gt = 1
+    }
+}

@@ -1,0 +1,4 @@
+namespace renritia.Components.Threading
+{
+    public delegate void ThreadSafeWrapperDelegate();
+}

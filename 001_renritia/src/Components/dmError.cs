@@ -1,0 +1,13 @@
+namespace renritia.Components
+{
+    public enum dmError
+    {
+        NoError,
+        InternalError,
+        ArgumentError,
+        IncorrectUserError,
+        NotEnoughMoneyError,
+        NotContainStrategiesError,
+        NotConnected
+    }
+}

@@ -1,0 +1,7 @@
+using renritia.Components.Connection;
+using renritia.Utilities;
+
+namespace renritia.Interfaces
+{
+    public delegate void ConnectionStatusChangedEventHandler(object sender,ConnectionStatusChangedEventArgs args);
+}
