@@ -23,7 +23,7 @@ namespace renritia.Updating.OutUpdater {
                // back after the clearing.
                List<OperationFactory> uninstallOperationList = UpdateController.GetOperationListByType (scenario, OperationType.Uninstall);
                UpdateController.ClearFromOperationType (OperationType.Uninstall, ref scenario);
-               UpdateController.ClearFromOperationType (OperationType.FileDelete, ref scenario);
+               UpdateController.ClearFromOperationType (OperationType.DeleteFile, ref scenario);
                UpdateController.ClearFromOperationType (OperationType.RestoreFile, ref scenario);
                if (uninstallOperationList.Count > 0) {
                   OperationFactory operationFactory = uninstallOperationList [uninstallOperationList.Count - 1];

@@ -3,6 +3,7 @@ namespace renritia.Components
     public enum BrokerageType
     {
         Fix = 0, 
-        Percent = 1
+        Percent = 1,
+        Pips = 2
     }
 }

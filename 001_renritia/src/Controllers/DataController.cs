@@ -4,16 +4,14 @@ using System.Linq;
 using System.IO;
 using System.Globalization;
 using System.Diagnostics;
-using dm.Constants;
 using renritia.Components;
 using renritia.Components.Analytics;
-using renritia.Components.History;
 using renritia.Components.Order;
 using renritia.Components.Settings;
 using renritia.Components.Store;
 using renritia.Components.Trade;
 using renritia.Components.Trade.Exchange;
-using renritia.Components.Trade.Exchange.ExchangeSchedule;
+using static renritia.Components.Trade.Exchange.ExchangeSchedule;
 using renritia.Components.Trade.Offers;
 using renritia.Components.User;
 using renritia.Interfaces;
@@ -911,7 +909,7 @@ namespace renritia.Controllers
         private static double GetVolume(double inStatLot, double inFunds, double inCost, LotType inLotType, double inFinanceInstrumentLot, double inWarrantyProvision)
         {
             double res = 0;
-            if (inLotType == LotType.Lot)
+            if (inLotType == LotType.Fix)
             {
                 res = inStatLot * inFinanceInstrumentLot;
             }

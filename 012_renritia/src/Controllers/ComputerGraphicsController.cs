@@ -1,6 +1,5 @@
 using System;
 using Gdi=System.Drawing;
-using renritia.Colors;
 using System.Windows.Forms;
 using renritia.VisualStyles.Themes;
 

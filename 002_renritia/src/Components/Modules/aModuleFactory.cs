@@ -37,6 +37,8 @@ namespace renritia.Components.Modules
                 return "BaseDescription"; 
             } 
         }
+        public abstract Guid ModuleGuid { get; }
+        public abstract Version ModuleVersion { get; }
         public virtual bool IsLoaded { get; private set; }
         public virtual bool IsActive { get; private set; }
         public dmCommunicationManager CommunicationManager

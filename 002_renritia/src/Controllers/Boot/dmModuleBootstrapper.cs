@@ -1,8 +1,6 @@
 using System;
 using renritia.Components.Modules;
-using renritia.Components.Platform;
 using renritia.Interfaces;
-using dm.Managers.Communication;
 
 namespace renritia.Controllers.Boot
 {

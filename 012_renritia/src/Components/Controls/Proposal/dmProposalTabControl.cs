@@ -265,7 +265,7 @@ namespace renritia.Components.Controls.Proposal
             var l_S = 0.0;
 
             // Цена
-            TotalPrice = DataController.SubscriptionObject.ComputeProposal(inProposal, ref l_S);
+            TotalPrice = DataController.SubscriptionObject.ComputeProposal(inProposal, out l_S);
             Saving = l_S;
         }
 
@@ -463,13 +463,13 @@ namespace renritia.Components.Controls.Proposal
             get
             {
                 if (Duration_1month.Checked)
-                    return renritia.Components.Order.Duration.oneMonth;
+                    return renritia.Components.Duration.Month_1;
                 if (Duration_3month.Checked)
-                    return renritia.Components.Order.Duration.threeMonth;
+                    return renritia.Components.Duration.Month_3;
                 if (Duration_6month.Checked)
-                    return renritia.Components.Order.Duration.sixMonth;
+                    return renritia.Components.Duration.Month_6;
 
-                return renritia.Components.Order.Duration.oneYear;
+                return renritia.Components.Duration.Month_12;
             }
         }
 
