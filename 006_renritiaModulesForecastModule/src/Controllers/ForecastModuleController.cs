@@ -4,7 +4,6 @@ using renritia.Components.Communication;
 
 using renritia.Components.Store;
 using renritia.Components.Settings;
-using renritia.Components.System;
 using renritia.Controllers;
 using renritia.Interfaces;
 using renritia.Components.Trade;

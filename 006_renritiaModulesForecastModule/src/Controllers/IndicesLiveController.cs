@@ -1,8 +1,6 @@
 using renritia.Modules.ForecastModule.Model.Utilities;
 using renritia.Components.Trade;
 using renritia.Modules.ForecastModule.ViewModel;
-using renritia.Services.Forecast;
-using renritia.Services.Forecast.Utilities;
 
 namespace renritia.Modules.ForecastModule.Controllers
 {

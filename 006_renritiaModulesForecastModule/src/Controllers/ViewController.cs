@@ -8,7 +8,6 @@ using renritia.Components.Controls.Menu;
 using renritia.Components.Controls.Options;
 using renritia.Components.Trade;
 using renritia.Controllers;
-using renritia.Modules.Controllers;
 using renritia.Modules.ForecastModule.mResources;
 using renritia.Modules.ForecastModule.Model;
 using renritia.Modules.ForecastModule.Model.Settings;
@@ -19,10 +18,8 @@ using renritia.Modules.ForecastModule.ViewModel.Addons;
 using renritia.Modules.ForecastModule.ViewModel.Menu;
 using renritia.Modules.ForecastModule.ViewModel.Settings;
 using renritia.Modules.ForecastModule.ViewModel.ToolStrip;
-using renritia.Modules.Model;
 using renritia.Utilities;
 using renritia.VisualStyles.Themes;
-using dmTabControl.Controls;
 using System.Windows.Forms;
 
 
@@ -92,13 +89,13 @@ namespace renritia.Modules.ForecastModule.Controllers
       // must accept a missing image.
       switch (inForecast.Cue)
       {
-        case ForecastType.Bearish:
+        case ForecastType.Sell:
           forecastImage = Resources.down_forecast;
           break;
-        case ForecastType.Direction:
+        case ForecastType.Stop:
           forecastImage = Resources.forward_forecast;
           break;
-        case ForecastType.Bullish:
+        case ForecastType.Buy:
           forecastImage = Resources.up_forecast;
           break;
       }
@@ -208,7 +205,7 @@ namespace renritia.Modules.ForecastModule.Controllers
       dmError error = ForecastModuleController.CommunicationManager.GetLastForecastListByDate(forecastArgs, out outForecastList);
 
       // On any error no event is raised, so subscribers keep showing their previous history.
-      if (error != dmError.none) return;
+      if (error != dmError.NoError) return;
       NotifyForecastHistoryGot(forecastArgs.LastDaysCount, outForecastList);
     }
 
@@ -222,7 +219,7 @@ namespace renritia.Modules.ForecastModule.Controllers
 
       // On any error nothing is raised and the module's current list is left unchanged.
       dmError error = ForecastModuleController.CommunicationManager.GetForecasts(out outForecastList);
-      if (error != dmError.none) return;
+      if (error != dmError.NoError) return;
       NotifyForecastGot(outForecastList);
     }
 
@@ -342,7 +339,7 @@ namespace renritia.Modules.ForecastModule.Controllers
           // A ToolStripItem can have only one owner. Adding it to another collection removes it
           // from the first, so the notify menu needs its own item set (Notify_ members) instead of
           // sharing these.
-          _OnlineMenuItem = new EconomicCalendarMenuItem(GetResourceString("OnlineMenuItemText"), Resources.indices_live, Keys.None);
+          _OnlineMenuItem = new dmMenuItem(GetResourceString("OnlineMenuItemText"), Resources.indices_live, Keys.None);
           // Reading the child properties here creates them, so the whole Online submenu is built
           // on first access.
           _OnlineMenuItem.DropDownItems.AddRange(new ToolStripItem[]
@@ -362,7 +359,7 @@ namespace renritia.Modules.ForecastModule.Controllers
       {
         if (_Notify_OnlineMenuItem == null)
         {
-          _Notify_OnlineMenuItem = new EconomicCalendarMenuItem(GetResourceString("OnlineMenuItemText"), Resources.indices_live, Keys.None);
+          _Notify_OnlineMenuItem = new dmMenuItem(GetResourceString("OnlineMenuItemText"), Resources.indices_live, Keys.None);
           _Notify_OnlineMenuItem.DropDownItems.AddRange(new ToolStripItem[]
           {
             Notify_IndicesLiveMenuItem,

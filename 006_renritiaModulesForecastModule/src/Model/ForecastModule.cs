@@ -45,27 +45,27 @@ namespace renritia.Modules.ForecastModule.Model
         {
             // Each item carries ModuleGuid, which ties it to this module. Items of the same region
             // type are added in the order written here.
-            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.MainMenuOtherItems, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.OpenForecastFormMenuItem, string.Empty));
-            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.MainMenuOtherItems, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.ForecastMenuItem, string.Empty));
-            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.MainMenuOtherItems, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.ForecastHistoryMenuItem, string.Empty));
-            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.MainMenuOtherItems, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.OutsideForecastMenuItem, string.Empty));
-            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.TaskBarNotification, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.EconomicCalendarMenuItem, string.Empty));
-            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.TaskBarNotificationMenuBottom, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.Notify_EconomicCalendarMenuItem, string.Empty));
-            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.TaskBarNotification, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.OnlineMenuItem, string.Empty));
-            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.TaskBarNotificationMenuBottom, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.Notify_OnlineMenuItem, string.Empty));
+            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.MainMenuView, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.OpenForecastFormMenuItem, string.Empty));
+            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.MainMenuView, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.ForecastMenuItem, string.Empty));
+            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.MainMenuView, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.ForecastHistoryMenuItem, string.Empty));
+            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.MainMenuView, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.OutsideForecastMenuItem, string.Empty));
+            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.MainMenuAddons, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.EconomicCalendarMenuItem, string.Empty));
+            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.NotifyIconMenu, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.Notify_EconomicCalendarMenuItem, string.Empty));
+            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.MainMenuAddons, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.OnlineMenuItem, string.Empty));
+            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.NotifyIconMenu, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.Notify_OnlineMenuItem, string.Empty));
             // A new separator is made on each use because a WinForms ToolStripItem can sit on only
             // one strip at a time. Reusing one instance would move it off the strip it was first
             // added to.
-            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.TaskBarNotificationMenuBottom, ModuleGuid, new ToolStripSeparator(), string.Empty));
-            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.TaskBarNotificationMenuBottom, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.Notify_ForecastMenuItem, string.Empty));
-            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.SubForm, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.ForecastForm, string.Empty));
-            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.MainFormToolBar, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.ForecastToolStripButton, string.Empty));
-            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.MainFormToolBar, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.ForecastHistoryToolStripButton, string.Empty));
+            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.NotifyIconMenu, ModuleGuid, new ToolStripSeparator(), string.Empty));
+            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.NotifyIconMenu, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.Notify_ForecastMenuItem, string.Empty));
+            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.frmMainRight, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.ForecastForm, string.Empty));
+            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.ToolsNew, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.ForecastToolStripButton, string.Empty));
+            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.ToolsNew, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.ForecastHistoryToolStripButton, string.Empty));
             // This is a separate instance from the tray-menu separator, for the same reason.
-            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.MainFormToolBar, ModuleGuid, new ToolStripSeparator(), string.Empty));
-            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.MainFormToolBar, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.EconomicCalendarToolStripButton, string.Empty));
-            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.MainFormToolBar, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.OnlineToolStripSplitButton, string.Empty));
-            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.OptionsTabControlBottom, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.ForecastSettingsPage, string.Empty));
+            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.ToolsNew, ModuleGuid, new ToolStripSeparator(), string.Empty));
+            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.ToolsNew, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.EconomicCalendarToolStripButton, string.Empty));
+            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.ToolsNew, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.OnlineToolStripSplitButton, string.Empty));
+            RegionAggregator.AddItem(new renritia.Components.Regions.mRegion(renritia.Components.Regions.RegionType.OptionsControl, ModuleGuid, renritia.Modules.ForecastModule.Controllers.ViewController.ForecastSettingsPage, string.Empty));
         }
 
         public override void Load()

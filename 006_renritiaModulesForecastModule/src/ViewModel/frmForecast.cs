@@ -6,13 +6,11 @@ using System.Drawing;
 
 using renritia.Controllers;
 using renritia.Components;
-using renritia.Components.Bridge;
 using renritia.Components.Trade;
 using renritia.Utilities;
 using renritia.Components.Communication;
 using renritia.Components.Connection;
 using renritia.Modules.ForecastModule.Controllers;
-using renritia.Modules.ForecastModule.Utilities;
 using renritia.Modules.ForecastModule.Model.Utilities;
 using renritia.Interfaces;
 using renritia.Controls;
@@ -142,8 +140,8 @@ namespace renritia.Modules.ForecastModule.ViewModel
 
         private void UpdateExplorerName(ConnectionStatus inStatus)
         {
-            // The login is shown only for Connected and Error.
-            if (inStatus == ConnectionStatus.Connected || inStatus == ConnectionStatus.Error)
+            // The login is shown only for Connected and Unavailable.
+            if (inStatus == ConnectionStatus.Connected || inStatus == ConnectionStatus.Unavailable)
                 this.Text = String.Format("{0} [{1}: {2}]", ViewController.GetResourceString("OutsideForecastFormText"), ViewController.GetConnectionText(), ForecastModuleController.CommunicationManager.Login);
             else
                 this.Text = String.Format("{0} [{1}]", ViewController.GetResourceString("OutsideForecastFormText"), ViewController.GetConnectionText());
@@ -181,13 +179,10 @@ namespace renritia.Modules.ForecastModule.ViewModel
             ForecastModuleController.CommunicationManager.ForecastNotificationsEvent += new ForecastNotificationsEventHandler(CommunicationManager_ForecastNotificationsEvent);
             ViewController.ForecastGotEvent += new ForecastGotEventHandler(ViewController_ForecastGotEvent);
             ViewController.ForecastHistoryGotEvent += new ForecastHistoryGotEventHandler(ViewController_ForecastHistoryGotEvent);
-
-            btnForecastPanelHide.ClickAction = new Action<EventArgs>((args) => OnForecastPanelVisibleChange());
-            btnForecastHistoryPanelHide.ClickAction = new Action<EventArgs>((args) => OnForecastHistoryPanelVisibleChange());
         }
 
         /// <summary>
-        /// Error is handled like Disconnected and empties both grids. ReConnected changes no data,
+        /// Unavailable is handled like Disconnected and empties both grids. Standby changes no data,
         /// but the title is still refreshed.
         /// </summary>
         private void OnConnectionStatusChanged(ConnectionStatusChangedEventArgs args)
@@ -200,10 +195,10 @@ namespace renritia.Modules.ForecastModule.ViewModel
                 case ConnectionStatus.Disconnected:
                     BecomeDisconnected();
                     break;
-                case ConnectionStatus.Error:
+                case ConnectionStatus.Unavailable:
                     BecomeDisconnected();
                     break;
-                case ConnectionStatus.ReConnected:
+                case ConnectionStatus.Standby:
                     break;
                 default:
                     break;
@@ -264,7 +259,7 @@ namespace renritia.Modules.ForecastModule.ViewModel
                         {
                             Color _color = GetForecastColor(_forecast.Cue);
 
-                            // Color.Empty comes back for cues other than SELL, FLAT and BUY, and
+                            // Color.Empty comes back for cues other than Sell, Stop and Buy, and
                             // leaves the row's default background.
                             if (!_color.Equals(Color.Empty))
                             {
@@ -298,11 +293,11 @@ namespace renritia.Modules.ForecastModule.ViewModel
             {
                 default:
                     return Color.Empty;
-                case ForecastType.SELL:
+                case ForecastType.Sell:
                     return Color.LightCoral;
-                case ForecastType.FLAT:
+                case ForecastType.Stop:
                     return Color.LightGray;
-                case ForecastType.BUY:
+                case ForecastType.Buy:
                     return Color.LightGreen;
             }
         }

@@ -32,7 +32,7 @@ namespace renritia.Modules.ForecastModule.ViewModel.Menu
         {
             renritia.Controls.NodeInfo lInfo = new renritia.Controls.NodeInfo();
 
-            lInfo.NodeAction = NodeAction.OpenForm;
+            lInfo.NodeAction = NodeAction.Show;
 
             // ViewController.ForecastForm is read once, at construction. The Tag keeps that
             // reference, not a lookup made on click.
