@@ -190,6 +190,20 @@ namespace renritia.Controllers
 
         public void InitializeCallbackNotifications()
         {
+            try
+            {
+                if (CommunicationObject != null)
+                {
+                    // Unsubscribed first, so a repeated connect leaves one subscription on each side.
+                    DeinitializeCallbackNotifications();
+                    CommunicationCallback.ForecastNotificationsEvent += new ForecastNotificationsEventHandler(NotifyForecastsNotification);
+                    CommunicationObject.ForecastNotificationsEvent += new ForecastNotificationsEventHandler(CommunicationCallback.SubmissionCallback);
+                }
+            }
+            catch (Exception e)
+            {
+                dmGlobalEventController.NotifyBugs(e);
+            }
         }
 
         private void DeinitializeCallbackNotifications()
@@ -198,6 +212,8 @@ namespace renritia.Controllers
             {
                 if (CommunicationObject != null)
                 {
+                    CommunicationCallback.ForecastNotificationsEvent -= new ForecastNotificationsEventHandler(NotifyForecastsNotification);
+                    CommunicationObject.ForecastNotificationsEvent -= new ForecastNotificationsEventHandler(CommunicationCallback.SubmissionCallback);
                 }
             }
             catch (Exception e)
