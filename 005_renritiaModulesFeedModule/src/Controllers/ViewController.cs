@@ -5,7 +5,6 @@ using renritia.Modules.FeedModule.ViewModel;
 using renritia.Modules.FeedModule.ViewModel.Menu;
 using System.Windows.Forms;
 using renritia.Modules.FeedModule.ViewModel.Settings;
-using Utilities = renritia.Modules.FeedModule.Model.Utilities;
 using feedReader.Components;
 using renritia.Modules.FeedModule.Model.Settings;
 using renritia.Modules.FeedModule.Model.Components;
@@ -248,7 +247,7 @@ namespace renritia.Modules.FeedModule.Controllers
 
 		// Private Methods (5) 
 
-		static void _frmNewFeed_FeedAddingEvent (object sender, Utilities.mFeedAddingEventArgs args)
+		static void _frmNewFeed_FeedAddingEvent (object sender, Model.Utilities.mFeedAddingEventArgs args)
 		{
 			try
 			{
@@ -272,7 +271,7 @@ namespace renritia.Modules.FeedModule.Controllers
 			}
 		}
 
-		static void _frmFeedManage_FeedDeletingEvent (object sender, Utilities.mFeedDeleteEventArgs args)
+		static void _frmFeedManage_FeedDeletingEvent (object sender, Model.Utilities.mFeedDeleteEventArgs args)
 		{
 			try
 			{

@@ -8,7 +8,6 @@ using Res = renritia.Modules.FeedModule.Properties.Resources;
 using renritia.Modules.FeedModule.Model.Utilities;
 using renritia.Interfaces;
 using renritia.Utilities;
-using renritia.Common;
 using renritia.Components.Regions;
 using renritia.Components.Modules;
 using renritia.VisualStyles.Themes;
@@ -39,12 +38,12 @@ namespace renritia.Modules.FeedModule.Model
 		public override void AddViews ()
 		{
 			// An empty last argument keeps the region from adding a tab to every form.
-			RegionAggregator.AddItem (new mRegion (RegionType.MainMenuDropDown, ModuleGuid, ViewController.OpenFeedFormMenuItem, String.Empty));
+			RegionAggregator.AddItem (new mRegion (RegionType.MainMenuView, ModuleGuid, ViewController.OpenFeedFormMenuItem, String.Empty));
 			// если не empty - то будет добавлять еще и TAB на каждую форму (TAB не будет назначен, т.к регион криво обработан) 
 			// не нужно - т.к очень жрет ОЗУ
-			RegionAggregator.AddItem (new mRegion (RegionType.ApplicationWindow, ModuleGuid, ViewController.FeedForm, String.Empty));
+			RegionAggregator.AddItem (new mRegion (RegionType.frmMainRight, ModuleGuid, ViewController.FeedForm, String.Empty));
 
-			RegionAggregator.AddItem (new mRegion (RegionType.OptionsWindow, ModuleGuid, ViewController.FeedSettingsPage, String.Empty));
+			RegionAggregator.AddItem (new mRegion (RegionType.OptionsControl, ModuleGuid, ViewController.FeedSettingsPage, String.Empty));
 		}
 
 		public override void Deactivate ()

@@ -81,6 +81,8 @@ namespace renritia.Modules.FeedModule.Model.Components
             init();
             // The same second count is passed for both interval arguments of the base setConfig.
             base.setConfig(inCheckFeedSecCount, inCheckFeedSecCount, inCheckConnectionFrom, inCheckConnectionTill);
+            // The base sets the shared connection sleep time; the saved settings (interval, on/off) apply from the start.
+            ApplySettings(FeedModuleController.FeedSettings);
         }
 
 		// Private Methods (5) 

@@ -1,6 +1,5 @@
 using renritia.Modules.FeedModule.Controllers;
-using renritia.Components.Controls.Options.dmOptionsTabControl;
-using renritia.Modules.FeedModule.Model.UI;
+using static renritia.Components.Controls.Options.dmOptionsTabControl;
 using renritia;
 
 namespace renritia.Modules.FeedModule.Model.Settings

@@ -2,7 +2,6 @@ using System;
 using feedReader;
 using renritia.Components.Settings;
 using System.Xml.Serialization;
-using renritia.Modules.FeedModule.Model.UI;
 using feedReader.States.Filter;
 using System.Xml;
 
