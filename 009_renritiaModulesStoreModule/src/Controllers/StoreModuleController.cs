@@ -4,10 +4,6 @@ using System.IO;
 using System.Diagnostics;
 
 using renritia.Controllers;
-using renritia.Components.Contract;
-using renritia.Components.Merchants;
-using renritia.Displayables.System;
-using renritia.Controls;
 using renritia.Components.Order;
 using renritia.Components.Payment;
 using renritia.Components.Settings;
@@ -123,7 +119,7 @@ namespace renritia.Modules.StoreModule.Controllers
                         {
                             // Only orders already sent to the client count toward the total, so
                             // orders still being built do not raise the discount.
-                            return item.OrderStatus == StatusType.SENTTOCLIENT;
+                            return item.OrderStatus == StatusType.Worked;
                         }))
             {
                 lSum += lItem.Sum;

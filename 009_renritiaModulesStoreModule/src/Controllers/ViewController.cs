@@ -10,12 +10,8 @@ using renritia.VisualStyles.Themes;
 using renritia.Components;
 using renritia.Utilities;
 using renritia.Components.Trade;
-using renritia.Components.Trigger;
 using renritia.Controllers;
-using renritia.Components.Checkout;
 using renritia.Components.Order;
-using renritia.Components.Graphics.StrategyChart;
-using renritia.Components.Collection;
 
 using renritia.Modules.StoreModule.ViewModel.Checkout;
 using renritia.Modules.StoreModule.ViewModel.Store;
@@ -141,7 +137,7 @@ namespace renritia.Modules.StoreModule.Controllers
         {
             // On any error the method returns early and the orders view is not refreshed.
             dmError error = StoreModuleController.CommunicationManager.CancelOrder(args);
-            if (error != dmError.NO_ERROR)
+            if (error != dmError.NoError)
                 return;
 
             OrdersForm.UpdateData();
@@ -149,9 +145,9 @@ namespace renritia.Modules.StoreModule.Controllers
         private static void _frmStore_AddingOrderEvent(object sender, mCreateOrderEventArgs args)
         {
             // The OrderAddedEvent subscribers are told only after the server call reports
-            // NO_ERROR.
+            // NoError.
             dmError error = StoreModuleController.CommunicationManager.CreateOrder(args);
-            if (error != dmError.NO_ERROR)
+            if (error != dmError.NoError)
                 return;
 
             NotifyOrderAdded();
@@ -160,7 +156,7 @@ namespace renritia.Modules.StoreModule.Controllers
         {
             // The OrderPaidEvent is raised only after a successful payment call.
             dmError error = StoreModuleController.CommunicationManager.PayForOrder(args);
-            if (error != dmError.NO_ERROR)
+            if (error != dmError.NoError)
                 return;
 
             NotifyOrderPaid();
@@ -186,8 +182,8 @@ namespace renritia.Modules.StoreModule.Controllers
             List<aOrderFactory> orderList = null;
             // The cached list is replaced only on success with a non-null result, so a failed call
             // leaves the previous orders in place.
-            dmError error = StoreModuleController.CommunicationManager.GetFinanceInfo(ref orderList);
-            if (error != dmError.NO_ERROR)
+            dmError error = StoreModuleController.CommunicationManager.GetFinanceInfo(out orderList);
+            if (error != dmError.NoError)
                 return;
 
             if (orderList != null)
@@ -276,7 +272,7 @@ namespace renritia.Modules.StoreModule.Controllers
 
             // Reached for any text that is not in the current localized list, including a text
             // from another culture.
-            return Duration.NONE;
+            return Duration.None;
         }
 
         public static void OpenPurchase(string inPaymentSystem, Currency inCurrency)
@@ -691,10 +687,10 @@ namespace renritia.Modules.StoreModule.Controllers
         {
             switch (inStatus)
             {
-                case StatusType.WAITED: return GetResourceString("StatusType_Waited");
-                case StatusType.WORKED: return GetResourceString("StatusType_Worked");
-                case StatusType.CANCELLED: return GetResourceString("StatusType_Cancelled");
-                case StatusType.PAID: return GetResourceString("StatusType_Paid");
+                case StatusType.Waited: return GetResourceString("StatusType_Waited");
+                case StatusType.Worked: return GetResourceString("StatusType_Worked");
+                case StatusType.Cancelled: return GetResourceString("StatusType_Cancelled");
+                case StatusType.Paid: return GetResourceString("StatusType_Paid");
                 // Statuses not listed here give an empty string.
                 default: return string.Empty;
             }
@@ -703,10 +699,10 @@ namespace renritia.Modules.StoreModule.Controllers
         {
             switch (inStatus)
             {
-                case StatusType.WAITED: return Resources.clock_yellow;
-                case StatusType.WORKED: return Resources.worked;
-                case StatusType.CANCELLED: return Resources.cancel;
-                case StatusType.PAID: return Resources.tick;
+                case StatusType.Waited: return Resources.clock_yellow;
+                case StatusType.Worked: return Resources.worked;
+                case StatusType.Cancelled: return Resources.cancel;
+                case StatusType.Paid: return Resources.tick;
                 // Statuses not listed here give null, so callers drawing the image must handle
                 // null.
                 default: return null;

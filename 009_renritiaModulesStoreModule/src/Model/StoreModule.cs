@@ -2,8 +2,6 @@ using System;
 
 using System.Windows.Forms;
 
-using renritia.Components.Constants;
-using renritia.Components.Messages;
 using renritia.Components.Modules;
 using renritia.Components.Regions;
 using renritia.Modules.StoreModule.Controllers;
@@ -49,7 +47,7 @@ namespace renritia.Modules.StoreModule.Model {
 
 			// The menu entry is registered under this module's Guid, so the host can tie the
 			// region item to this module.
-			base.RegionAggregator.AddItem(new mRegion(RegionType.Finances_UserMenu, ModuleGuid, ViewController.FinancesMenuItem, String.Empty));
+			base.RegionAggregator.AddItem(new mRegion(RegionType.MainMenuAccount, ModuleGuid, ViewController.FinancesMenuItem, String.Empty));
 		} // AddViews
         
 		public override void Load() {

@@ -1,10 +1,8 @@
 using System.Drawing.Design;
 using System.Windows.Forms;
 
-using renritia.Components.Constants;
 using renritia.Components.Controls;
-using renritia.Components.Controls.Checkout.dmCheckoutTabControl;
-using renritia.Components.Currencies;
+using static renritia.Components.Controls.Checkout.dmCheckoutTabControl;
 
 using renritia.Modules.StoreModule.Controllers;
 

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 
-using renritia.Components.Constants;
 using renritia.Components.Controls;
-using renritia.Components.Controls.Store.dmStoreTabControl;
+using static renritia.Components.Controls.Store.dmStoreTabControl;
 using renritia.Components.Order;
 
 using renritia.Modules.StoreModule.Controllers;

@@ -57,11 +57,11 @@ namespace renritia.Modules.StoreModule.ViewModel.Store.Menu
                     ThreadSafeWrapper.Wrap(new ThreadSafeWrapperDelegate(BecomeDisconnected));
                     break;
                 // A lost connection is treated exactly like a deliberate disconnect.
-                case ConnectionStatus.ConnectionLost:
+                case ConnectionStatus.Unavailable:
                     ThreadSafeWrapper.Wrap(new ThreadSafeWrapperDelegate(BecomeDisconnected));
                     break;
                 // Reconnected restores the same state as a first Connected.
-                case ConnectionStatus.Reconnected:
+                case ConnectionStatus.Standby:
                     ThreadSafeWrapper.Wrap(new ThreadSafeWrapperDelegate(BecomeConnected));
                     break;
             }

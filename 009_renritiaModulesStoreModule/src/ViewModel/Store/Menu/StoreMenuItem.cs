@@ -54,10 +54,10 @@ namespace renritia.Modules.StoreModule.ViewModel.Store.Menu
                     ThreadSafeWrapper.Wrap(new ThreadSafeWrapperDelegate(BecomeDisconnected));
                     break;
                 // ConnectionLost and Disconnected both disable server actions the same way.
-                case ConnectionStatus.ConnectionLost:
+                case ConnectionStatus.Unavailable:
                     ThreadSafeWrapper.Wrap(new ThreadSafeWrapperDelegate(BecomeDisconnected));
                     break;
-                case ConnectionStatus.Reconnected:
+                case ConnectionStatus.Standby:
                     ThreadSafeWrapper.Wrap(new ThreadSafeWrapperDelegate(BecomeConnected));
                     break;
             }

@@ -345,7 +345,7 @@ namespace renritia.Modules.StoreModule.ViewModel.Store.Tabs.Signal
                 if (TimeFrameValue.SelectedItem != null)
                     return DataController.SubscriptionObject.getTF(TimeFrameValue.SelectedItem.ToString());
                 else
-                    return renritia.Components.TimeFrame.Day_1;
+                    return renritia.Components.TimeFrame.D1;
             }
             set 
             {
@@ -389,7 +389,7 @@ namespace renritia.Modules.StoreModule.ViewModel.Store.Tabs.Signal
                 if (DurationValue.SelectedItem != null)
                     return (Duration)(DurationValue.SelectedIndex + 1);
                 else
-                    return renritia.Components.Duration.NONE;
+                    return renritia.Components.Duration.None;
             }
         }
 
@@ -403,7 +403,7 @@ namespace renritia.Modules.StoreModule.ViewModel.Store.Tabs.Signal
                     // chosen.
                     if (Strategy == null ||
                         FinanceInstrument == null ||
-                        Duration == renritia.Components.Duration.NONE)
+                        Duration == renritia.Components.Duration.None)
                         return String.Empty;
                     return ViewController.GetExpertDescription(Strategy, 
                                                                SMSInforming,

@@ -3,9 +3,7 @@ using System;
 using System.Windows.Forms;
 
 using renritia.Components.Connection;
-using renritia.Components.Constants;
 using renritia.Components.Controls.Menu;
-using renritia.Components.Currencies;
 using renritia.Components.Threading;
 
 using renritia.Interfaces;
@@ -49,18 +47,18 @@ namespace renritia.Modules.CheckoutModule.ViewModel.Checkout.Menu {
 					break;
 				// A disconnected status applies the connected state here, so it enables or
 				// disables the item the same way as a connected status.
-				case ConnectionStatus.disconnected:
+				case ConnectionStatus.Disconnected:
 					// Status events can arrive off the UI thread, so Enabled is changed through
 					// the wrapper.
 					ThreadSafeWrapper.Wrap(BecomeConnected);
 					break;
-				case ConnectionStatus.connecting:
+				case ConnectionStatus.Unavailable:
 					ThreadSafeWrapper.Wrap(BecomeDisconnected);
 					break;
-				case ConnectionStatus.reconnecting:
+				case ConnectionStatus.Standby:
 					ThreadSafeWrapper.Wrap(BecomeDisconnected);
 					break;
-				case ConnectionStatus.connected:
+				case ConnectionStatus.Connected:
 					ThreadSafeWrapper.Wrap(BecomeConnected);
 					break;
 			} // args.ConnectionStatus
