@@ -85,7 +85,7 @@ namespace renritia.Modules.UpdateModule.Controllers
 
                 Scenario UpdateScenario = UpdateController.LoadScenarioData();
 
-                ScenarioController.RunScenario(UpdateScenario, ref updateScenario);
+                ScenarioController.RunScenario(UpdateScenario, out updateScenario);
             }
             catch { }
 
@@ -121,11 +121,12 @@ namespace renritia.Modules.UpdateModule.Controllers
 
                 if (OutUpdaterOperation != null)
                 {
-                    Scenario ScenarioWithOutUpdaterStart = new Scenario();
-                    ScenarioWithOutUpdaterStart.OperationList.Add(OutUpdaterOperation);
-                    ScenarioController.RunScenario(ScenarioWithOutUpdaterStart);
+                    Exception LaunchException = OutUpdaterOperation.Run();
 
-                    CloseAllCopies();
+                    if (LaunchException == null)
+                        CloseAllCopies();
+                    else
+                        UpdateController.LogException(OutUpdaterOperation, LaunchException);
                 }
             }
             catch(Exception ex)
@@ -148,7 +149,12 @@ namespace renritia.Modules.UpdateModule.Controllers
         public static mUpdateSettings UpdateSettings
         {
             get { return LoadUpdateSettingsData(); }
-            set { SaveUpdateSettingsData(value); }
+            set
+            {
+                SaveUpdateSettingsData(value);
+                if (_UpdateBackgroundWorker != null)
+                    ((UpdateBackgroundWorker)_UpdateBackgroundWorker).setConfig(value.CheckUpdateHourCount, value.UpdateScenarioURL);
+            }
         }
 
         public static dmCommunicationManager CommunicationManager
@@ -173,7 +179,7 @@ namespace renritia.Modules.UpdateModule.Controllers
                         Settings = UpdateSettings;
 
                         _UpdateBackgroundWorker = Singleton<UpdateBackgroundWorker, LazyAllocator<UpdateBackgroundWorker>>.Instance;
-                        ((UpdateBackgroundWorker)_UpdateBackgroundWorker).setConfig(Settings.CheckUpdateHourCount, @"http://updates.example/upd/");
+                        ((UpdateBackgroundWorker)_UpdateBackgroundWorker).setConfig(Settings.CheckUpdateHourCount, Settings.UpdateScenarioURL);
                         ((UpdateBackgroundWorker)_UpdateBackgroundWorker).UpdatesAvailableEvent += _UpdateBackgroundWorker_UpdatesAvailableEvent;
                     }
                 }

@@ -41,8 +41,8 @@ namespace renritia.Modules.UpdateModule.Model
 
         public override void AddViews()
         {
-            RegionAggregator.AddItem(new mRegion(RegionType.MainWindowMenu, Guid.NewGuid(), ViewController.UpdateMenuItem));
-            RegionAggregator.AddItem(new mRegion(RegionType.CustomSettings, ModuleGuid, ViewController.UpdateSettingsPage, string.Empty));
+            RegionAggregator.AddItem(new mRegion(RegionType.MainMenuNew, Guid.NewGuid(), ViewController.UpdateMenuItem));
+            RegionAggregator.AddItem(new mRegion(RegionType.OptionsControl, ModuleGuid, ViewController.UpdateSettingsPage, string.Empty));
         }
 
         public override void Load()

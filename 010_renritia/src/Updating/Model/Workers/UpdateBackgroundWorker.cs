@@ -55,7 +55,7 @@ namespace renritia.Updating.Model.Workers
         public bool UpdateMethod()
         {
             _UpdateScenario = UpdateModuleController.getUpdateScenario(UpdateScenarioURL);
-            UpdatesAvailable = UpdateController.GetOperationListByType(_UpdateScenario, OperationType.Download).Count > 0;
+            UpdatesAvailable = UpdateController.GetOperationListByType(_UpdateScenario, OperationType.DownloadFile).Count > 0;
             return UpdatesAvailable;
         }
 

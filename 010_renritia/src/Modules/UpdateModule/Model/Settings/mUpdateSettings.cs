@@ -24,7 +24,8 @@ namespace renritia.Modules.UpdateModule.Model.Settings
             return new mUpdateSettings()
             {
                 CheckUpdateHourCount = 4,
-                IsCheckUpdate = true
+                IsCheckUpdate = true,
+                UpdateScenarioURL = @"http://updates.example/upd/"
             };
         }
 
@@ -41,6 +42,14 @@ namespace renritia.Modules.UpdateModule.Model.Settings
         }
 
         public bool IsCheckUpdate
+        {
+            get; set;
+        }
+
+        /// <summary>
+        ///     Адрес источника обновлений (http://, file:// или папка), где лежит upd.sc
+        /// </summary>
+        public string UpdateScenarioURL
         {
             get; set;
         }
