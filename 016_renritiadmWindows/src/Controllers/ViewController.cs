@@ -15,7 +15,6 @@ using System.Globalization;
 using renritia.dmWindows.ViewModel.Windows;
 using renritia.Components.Regions;
 using renritia.Components.Controls.Options;
-using renritia.Extenders.Controls;
 
 namespace renritia.dmWindows.Controllers
 {
@@ -521,18 +520,18 @@ namespace renritia.dmWindows.Controllers
 		/// </summary>
 		public static void FinishRegionAggregatorRender()
 		{
-			AppController.RegionAggregator.AddItem(new mRegion(RegionType.FileMenu, Guid.NewGuid(), QuitMenuItem));
-			AppController.RegionAggregator.AddItem(new mRegion(RegionType.SettingsMenu, Guid.NewGuid(), OptionsMenuItem));
+			AppController.RegionAggregator.AddItem(new mRegion(RegionType.MainMenuFile, Guid.NewGuid(), QuitMenuItem));
+			AppController.RegionAggregator.AddItem(new mRegion(RegionType.MainMenuService, Guid.NewGuid(), OptionsMenuItem));
 			// Separators pass an empty string as the extra argument. Other items use the shorter
 			// constructor.
-			AppController.RegionAggregator.AddItem(new mRegion(RegionType.ToolsMenu, Guid.NewGuid(), new ToolStripSeparator(), string.Empty));
-			AppController.RegionAggregator.AddItem(new mRegion(RegionType.ToolsMenu, Guid.NewGuid(), TradeTerminalMenuItem));
-			AppController.RegionAggregator.AddItem(new mRegion(RegionType.HelpMenu, Guid.NewGuid(), HelpMenuItem));
-			AppController.RegionAggregator.AddItem(new mRegion(RegionType.HelpMenu, Guid.NewGuid(), HomepageMenuItem));
-			AppController.RegionAggregator.AddItem(new mRegion(RegionType.HelpMenu, Guid.NewGuid(), OnlineSupportMenuItem));
-			AppController.RegionAggregator.AddItem(new mRegion(RegionType.HelpMenu, Guid.NewGuid(), new ToolStripSeparator(),
+			AppController.RegionAggregator.AddItem(new mRegion(RegionType.MainMenuService, Guid.NewGuid(), new ToolStripSeparator(), string.Empty));
+			AppController.RegionAggregator.AddItem(new mRegion(RegionType.MainMenuService, Guid.NewGuid(), TradeTerminalMenuItem));
+			AppController.RegionAggregator.AddItem(new mRegion(RegionType.MainMenuHelp, Guid.NewGuid(), HelpMenuItem));
+			AppController.RegionAggregator.AddItem(new mRegion(RegionType.MainMenuHelp, Guid.NewGuid(), HomepageMenuItem));
+			AppController.RegionAggregator.AddItem(new mRegion(RegionType.MainMenuHelp, Guid.NewGuid(), OnlineSupportMenuItem));
+			AppController.RegionAggregator.AddItem(new mRegion(RegionType.MainMenuHelp, Guid.NewGuid(), new ToolStripSeparator(),
 				string.Empty));
-			AppController.RegionAggregator.AddItem(new mRegion(RegionType.HelpMenu, Guid.NewGuid(), AboutMenuItem));
+			AppController.RegionAggregator.AddItem(new mRegion(RegionType.MainMenuHelp, Guid.NewGuid(), AboutMenuItem));
 
 			AppController.RegionAggregator.AddItem(new mRegion(RegionType.NotifyIconMenu, Guid.NewGuid(), new ToolStripSeparator(), string.Empty));
 			AppController.RegionAggregator.AddItem(new mRegion(RegionType.NotifyIconMenu, Guid.NewGuid(), ShowHideMainWindowMenuItem));
@@ -548,9 +547,9 @@ namespace renritia.dmWindows.Controllers
 
 			// These pages read Theme when first built here, so this must run after ApplyTheme. The
 			// builder runs ApplyTheme before LoadModules.
-			AppController.RegionAggregator.AddItem(new mRegion(RegionType.Settings, Guid.NewGuid(), AddonsSettingsPage));
-			AppController.RegionAggregator.AddItem(new mRegion(RegionType.Settings, Guid.NewGuid(), LanguageSettingsPage));
-			AppController.RegionAggregator.AddItem(new mRegion(RegionType.Settings, Guid.NewGuid(), MainSettingsPage));
+			AppController.RegionAggregator.AddItem(new mRegion(RegionType.OptionsControl, Guid.NewGuid(), AddonsSettingsPage));
+			AppController.RegionAggregator.AddItem(new mRegion(RegionType.OptionsControl, Guid.NewGuid(), LanguageSettingsPage));
+			AppController.RegionAggregator.AddItem(new mRegion(RegionType.OptionsControl, Guid.NewGuid(), MainSettingsPage));
 		}
 		/// <summary>
 		/// The theme is only stored. Pages and items built earlier keep the theme they were built

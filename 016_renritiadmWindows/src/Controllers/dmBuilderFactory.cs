@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using renritia.ModuleCore;
 using renritia.dmWindows.ViewModel.Windows;
 using renritia.dmWindows.ViewModel.Settings;
 using renritia.VisualStyles.Themes;

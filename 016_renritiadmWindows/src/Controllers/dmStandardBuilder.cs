@@ -10,17 +10,17 @@ namespace renritia.dmWindows.Controllers
 
 		/// <summary>
 		/// Menus, settings pages and module views are registered only when the bootstrapper returns
-		/// None. Any other result is returned without rendering.
+		/// NoError. Any other result is returned without rendering.
 		/// </summary>
 		protected override ModuleError LoadModules()
 		{
-			ModuleError lResult = ModuleError.None;
+			ModuleError lResult = ModuleError.NoError;
             aModuleBootstrapper lModuleBootstrapper;
             if ((lModuleBootstrapper = getModuleBootstrapper()) != null)
             {
                 switch (lResult = lModuleBootstrapper.Run(AppController.ModuleCatalog))
                 {
-                    case ModuleError.None:
+                    case ModuleError.NoError:
                         ViewController.FinishRegionAggregatorRender();
                         MainWindow.RenderModulesToView(AppController.ModuleCatalog);
                         break;

@@ -1,7 +1,6 @@
 using renritia.Components.Controls;
 using renritia.Components.Controls.Options;
 using renritia.dmWindows.Controllers;
-using renritia.dmWindows.ViewControls.Settings;
 
 namespace renritia.dmWindows.Model.Settings
 {

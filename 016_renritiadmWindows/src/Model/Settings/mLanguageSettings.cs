@@ -31,7 +31,7 @@ namespace renritia.dmWindows.Model.Settings
 			mLanguageSettings mSettings = new mLanguageSettings();
 
 			mSettings.IsShowLanguageForm = true;
-			mSettings.Language = renritia.Components.Language.System;
+			mSettings.Language = renritia.Components.Language.English;
 
             return mSettings;
 		}

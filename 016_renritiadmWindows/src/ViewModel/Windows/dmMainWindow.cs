@@ -20,8 +20,6 @@ using renritia.Interfaces;
 
 using renritia.Utilities;
 using renritia.Components.Threading;
-using renritia.Xml;
-using renritia.Configuration.Entities;
 
 using renritia.VisualStyles.Themes;
 
@@ -193,46 +191,46 @@ namespace renritia.dmWindows.ViewModel.Windows
 				{
 					switch (mregion.RegionType)
 					{
-						case RegionType.ViewLeftPanel:
+						case RegionType.frmMainLeft:
 							this.LeftSidePanel.Controls.Add((Control)mregion.ModuleControl);
 							break;
-						case RegionType.FileMenu:
+						case RegionType.MainMenuFile:
 							this.Menu_File.DropDownItems.Add((ToolStripItem)mregion.ModuleControl);
 							break;
 						case RegionType.StatusPanel:
 							this.StatusPanel.Items.Add((ToolStripItem)mregion.ModuleControl);
 							break;
-						case RegionType.ViewMenu:
+						case RegionType.MainMenuView:
 							this.Menu_View.DropDownItems.Add((ToolStripItem)mregion.ModuleControl);
 							// A View menu item may carry a NodeInfo tag that opens its form in the
 							// right tab control at once.
 							this.RenderViewFromTag((ToolStripItem)mregion.ModuleControl);
 							break;
-						case RegionType.MainWindowMenu:
+						case RegionType.MainMenuNew:
 							this.MainMenu.Items.Add((ToolStripItem)mregion.ModuleControl);
 							break;
-						case RegionType.AdditionsMenu:
+						case RegionType.MainMenuAddons:
 							this.Menu_Additions.DropDownItems.Add((ToolStripItem)mregion.ModuleControl);
 							break;
-						case RegionType.AccountMenu:
+						case RegionType.MainMenuAccount:
 							this.Menu_Account.DropDownItems.Add((ToolStripItem)mregion.ModuleControl);
 							break;
-						case RegionType.ServiceMenu:
+						case RegionType.MainMenuService:
 							this.Menu_Service.DropDownItems.Add((ToolStripItem)mregion.ModuleControl);
 							break;
-						case RegionType.HelpMenu:
+						case RegionType.MainMenuHelp:
 							this.Menu_Help.DropDownItems.Add((ToolStripItem)mregion.ModuleControl);
 							break;
 						case RegionType.NotifyIconMenu:
 							this.NotifyIconMenuStrip.Items.Add((ToolStripItem)mregion.ModuleControl);
 							break;
-						case RegionType.ToolMenu:
+						case RegionType.ToolsNew:
 							this.MainToolStrip.Items.Add((ToolStripItem)mregion.ModuleControl);
 							break;
-						case RegionType.ToolBox:
+						case RegionType.Tools:
 							this.toolStripContainer1.TopToolStripPanel.Controls.Add((ToolStrip)mregion.ModuleControl);
 							break;
-						case RegionType.OptionsPagesContainer:
+						case RegionType.OptionsControl:
 							WindowController.OptionsForm.TabControl.AddPage((dmOptionsTabControl.TabPage)mregion.ModuleControl);
 							break;
 					}
