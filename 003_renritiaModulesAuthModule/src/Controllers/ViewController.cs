@@ -73,11 +73,11 @@ namespace renritia.Modules.AuthModule.Controllers
                         (AuthModuleController.ConnectionChecker as dmServerConnectionChecker).AuthData = args;
                     }
                     break;
-                case dmError.SecurityError:
+                case dmError.IncorrectUserError:
                     IncorrectUserViewEvent();
                     break;
-                case dmError.NoConnection:
-                case dmError.NotAvailable:
+                case dmError.NotConnected:
+                case dmError.ArgumentError:
                     break;
             }
         }
@@ -97,6 +97,7 @@ namespace renritia.Modules.AuthModule.Controllers
                     _frmOpenAccount = new frmOpenAccount();                    
                     _frmOpenAccount.AccountOpeningEvent += new AccountOpeningEventHandler(_frmOpenAccount_OpenAccountEvent);
                     _frmOpenAccount.TermsOpeningEvent += new EventHandler(_frmOpenAccount_TermsOpeningEvent);
+                    AccountOpenedEvent += new AccountOpenedEventHandler(ViewController_AccountOpenedEvent);
                 }
                 return _frmOpenAccount;
             }
@@ -109,7 +110,7 @@ namespace renritia.Modules.AuthModule.Controllers
         private static void _frmOpenAccount_OpenAccountEvent(object sender, mNewAccountCreatingEventArgs args)
         {
             int number = -1;
-            switch (AuthModuleController.CommunicationManager.CreateNewAccount(args, ref number))
+            switch (AuthModuleController.CommunicationManager.CreateNewAccount(args, out number))
             {
                 case dmError.NoError:
                     OnOpenAccount(args, number);
@@ -128,6 +129,16 @@ namespace renritia.Modules.AuthModule.Controllers
                 args.Password = inArgs.Password;                
                 AccountOpenedEvent(args);
             }
+        }
+
+        /// <summary>
+        /// Closes the open-account dialog and shows the new account number.
+        /// </summary>
+        private static void ViewController_AccountOpenedEvent(mNewAccountCreatedEventArgs args)
+        {
+            OpenAccountForm.Close();
+            SuccessOpenAccountForm.SetAccount(args);
+            SuccessOpenAccountForm.ShowDialog();
         }
 
         #endregion
@@ -176,11 +187,11 @@ namespace renritia.Modules.AuthModule.Controllers
                     PasswordRecoverySuccessfulViewEvent();
                     ((frmPassRecovery)sender).OnCancel();
                     break;
-                case dmError.SecurityError:
+                case dmError.IncorrectUserError:
                     PasswordRecoveryUnsuccessfulViewEvent();
                     break;
-                case dmError.NoConnection:
-                case dmError.NotAvailable:
+                case dmError.NotConnected:
+                case dmError.ArgumentError:
                     break;
             }
         }
@@ -294,13 +305,13 @@ namespace renritia.Modules.AuthModule.Controllers
             // A status not listed here gives an empty string.
             switch (inStatus)
             {
-                case (ConnectionStatus.CONNECTED):
+                case (ConnectionStatus.Connected):
                     return GetResourceString("StatusConnectedText");
-                case (ConnectionStatus.DISCONNECTED):
+                case (ConnectionStatus.Disconnected):
                     return GetResourceString("StatusDisconnectedText");
-                case (ConnectionStatus.UNAVAILABLE):
+                case (ConnectionStatus.Unavailable):
                     return GetResourceString("StatusUnavailableText");
-                case (ConnectionStatus.STANDBY):
+                case (ConnectionStatus.Standby):
                     return GetResourceString("StatusStandbyText");
             }
             return String.Empty;
@@ -313,13 +324,13 @@ namespace renritia.Modules.AuthModule.Controllers
         {
             switch (inStatus)
             {
-                case (ConnectionStatus.CONNECTED):
+                case (ConnectionStatus.Connected):
                     return Resources.UserConnected;
-                case (ConnectionStatus.DISCONNECTED):
+                case (ConnectionStatus.Disconnected):
                     return Resources.UserDisconnected;
-                case (ConnectionStatus.UNAVAILABLE):
+                case (ConnectionStatus.Unavailable):
                     return Resources.UserWaited;
-                case (ConnectionStatus.STANDBY):
+                case (ConnectionStatus.Standby):
                     return Resources.UserStandby;
             }
             return null;

@@ -52,19 +52,19 @@ namespace renritia.Modules.AuthModule.Model
         {
             // Items are added in display order; each separator ends this module's group in that
             // menu.
-            RegionAggregator.AddItem(new mRegion(RegionType.MENU, ModuleGuid, ViewController.ConnectMenuItem, String.Empty));
-            RegionAggregator.AddItem(new mRegion(RegionType.MENU, ModuleGuid, ViewController.DisconnectMenuItem, String.Empty));
-            RegionAggregator.AddItem(new mRegion(RegionType.MENU, ModuleGuid, ViewController.OpenAccountMenuItem, String.Empty));
-            RegionAggregator.AddItem(new mRegion(RegionType.MENU, ModuleGuid, new ToolStripSeparator(), String.Empty));
+            RegionAggregator.AddItem(new mRegion(RegionType.MainMenuAccount, ModuleGuid, ViewController.ConnectMenuItem, String.Empty));
+            RegionAggregator.AddItem(new mRegion(RegionType.MainMenuAccount, ModuleGuid, ViewController.DisconnectMenuItem, String.Empty));
+            RegionAggregator.AddItem(new mRegion(RegionType.MainMenuAccount, ModuleGuid, ViewController.OpenAccountMenuItem, String.Empty));
+            RegionAggregator.AddItem(new mRegion(RegionType.MainMenuAccount, ModuleGuid, new ToolStripSeparator(), String.Empty));
 
-            RegionAggregator.AddItem(new mRegion(RegionType.NOTIFYMENU, ModuleGuid, ViewController.NotifyMenu_ConnectMenuItem, String.Empty));
-            RegionAggregator.AddItem(new mRegion(RegionType.NOTIFYMENU, ModuleGuid, ViewController.NotifyMenu_DisconnectMenuItem, String.Empty));
-            RegionAggregator.AddItem(new mRegion(RegionType.NOTIFYMENU, ModuleGuid, new ToolStripSeparator(), String.Empty));
+            RegionAggregator.AddItem(new mRegion(RegionType.NotifyIconMenu, ModuleGuid, ViewController.NotifyMenu_ConnectMenuItem, String.Empty));
+            RegionAggregator.AddItem(new mRegion(RegionType.NotifyIconMenu, ModuleGuid, ViewController.NotifyMenu_DisconnectMenuItem, String.Empty));
+            RegionAggregator.AddItem(new mRegion(RegionType.NotifyIconMenu, ModuleGuid, new ToolStripSeparator(), String.Empty));
 
-            RegionAggregator.AddItem(new mRegion(RegionType.STATUSBAR, ModuleGuid, ViewController.ConnectionStatusLabel, String.Empty));
-            RegionAggregator.AddItem(new mRegion(RegionType.TOOLSTRIP, ModuleGuid, ViewController.ConnectToolStrip, String.Empty));
+            RegionAggregator.AddItem(new mRegion(RegionType.StatusPanel, ModuleGuid, ViewController.ConnectionStatusLabel, String.Empty));
+            RegionAggregator.AddItem(new mRegion(RegionType.Tools, ModuleGuid, ViewController.ConnectToolStrip, String.Empty));
 
-            RegionAggregator.AddItem(new mRegion(RegionType.CONFIG, ModuleGuid, ViewController.AuthSettingsPage, String.Empty));
+            RegionAggregator.AddItem(new mRegion(RegionType.OptionsControl, ModuleGuid, ViewController.AuthSettingsPage, String.Empty));
         }
 
         public override void Load()

@@ -74,10 +74,10 @@ namespace renritia.Modules.AuthModule.ViewModel.Menu
                     break;
                 // Both temporary closed states count as connected here, so the item keeps its
                 // connected state.
-                case Components.Connection.ConnectionStatus.TempManuallyClosed :
+                case Components.Connection.ConnectionStatus.Standby :
                     ThreadSafeWrapper.Wrap(BecomeConnected);
                     break;
-                case Components.Connection.ConnectionStatus.TempScheduleClosed :
+                case Components.Connection.ConnectionStatus.Unavailable :
                     ThreadSafeWrapper.Wrap(BecomeConnected);
                     break;
                 // Any other status leaves Enabled unchanged.

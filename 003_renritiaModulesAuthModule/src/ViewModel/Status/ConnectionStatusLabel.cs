@@ -5,7 +5,6 @@ using renritia.Components.Communication;
 using renritia.Components.Controls.Status;
 using renritia.Components.Connection;
 using renritia.Components.Threading;
-using renritia.Components.Debugging;
 using renritia.Controllers;
 using renritia.Modules.AuthModule.Controllers;
 

@@ -62,10 +62,10 @@ namespace renritia.Modules.AuthModule.ViewModel.ToolStrip
                     ThreadSafeWrapper.Wrap(BecomeDisconnected);
                     break;
                 // Temporarily closed states are treated as connected.
-                case Components.Connection.ConnectionStatus.TempManuallyClosed :
+                case Components.Connection.ConnectionStatus.Standby :
                     ThreadSafeWrapper.Wrap(BecomeConnected);
                     break;
-                case Components.Connection.ConnectionStatus.TempScheduleClosed :
+                case Components.Connection.ConnectionStatus.Unavailable :
                     ThreadSafeWrapper.Wrap(BecomeConnected);
                     break;
                 // Unlisted statuses leave Enabled as it is.
