@@ -97,7 +97,7 @@ namespace renritia.Modules.PersonalOfficeModule.Controllers
             PersonalData outPersonalData;
             // On any error code the dialog is not shown at all, and nothing is reported to the
             // user here.
-            if (PersonalOfficeModuleController.CommunicationManager.GetPersonalData(out outPersonalData) != dmError.NONE)
+            if (PersonalOfficeModuleController.CommunicationManager.GetPersonalData(out outPersonalData) != dmError.NoError)
             {
                 return;
             }
@@ -115,7 +115,7 @@ namespace renritia.Modules.PersonalOfficeModule.Controllers
             List<AnalyticsHistoryItem> outAnalyticsHistory;
             // Same pattern as the personal data item: the history is fetched fresh on every click,
             // and a failed call leaves the form closed.
-            if (PersonalOfficeModuleController.CommunicationManager.GetAnalyticsInfo(out outAnalyticsHistory) != dmError.NONE)
+            if (PersonalOfficeModuleController.CommunicationManager.GetAnalyticsInfo(out outAnalyticsHistory) != dmError.NoError)
             {
                 return;
             }
@@ -173,7 +173,7 @@ namespace renritia.Modules.PersonalOfficeModule.Controllers
         {
             // Subscribers learn of a change only after the server accepted it; on failure the
             // event is not raised.
-            if (PersonalOfficeModuleController.CommunicationManager.SetPersonalData(args) != dmError.NONE)
+            if (PersonalOfficeModuleController.CommunicationManager.SetPersonalData(args) != dmError.NoError)
             {
                 return;
             }
@@ -183,7 +183,7 @@ namespace renritia.Modules.PersonalOfficeModule.Controllers
         static void _frmDelaySubscriptions_DelayingForecastsEvent(object sender, mDelayForecastsEventArgs args)
         {
             // Only a successful delay call raises DelayedForecastsEvent.
-            if (PersonalOfficeModuleController.CommunicationManager.DelayForecasts(args) != dmError.NONE)
+            if (PersonalOfficeModuleController.CommunicationManager.DelayForecasts(args) != dmError.NoError)
             {
                 return;
             }
@@ -197,7 +197,7 @@ namespace renritia.Modules.PersonalOfficeModule.Controllers
         static void _frmServices_GettingAnalyticsInfoEvent(object sender, EventArgs e)
         {
             List<AnalyticsHistoryItem> outAnalyticsHistory;
-            if (PersonalOfficeModuleController.CommunicationManager.GetAnalyticsInfo(out outAnalyticsHistory) != dmError.NONE)
+            if (PersonalOfficeModuleController.CommunicationManager.GetAnalyticsInfo(out outAnalyticsHistory) != dmError.NoError)
             {
                 return;
             }

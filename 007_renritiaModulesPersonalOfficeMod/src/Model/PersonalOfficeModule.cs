@@ -46,10 +46,10 @@ namespace renritia.Modules.PersonalOfficeModule.Model
         // The views are added to the region aggregator.
         public override void AddViews()
         {
-            // Both entries go to the tray region under this module's Guid; ViewController caches
+            // Both entries go to the Account menu under this module's Guid; ViewController caches
             // them, so repeated calls register the same instances.
-            RegionAggregator.AddItem(new mRegion(RegionType.TRAY, ModuleGuid, ViewController.PesonalDataMenuItem));
-            RegionAggregator.AddItem(new mRegion(RegionType.TRAY, ModuleGuid, ViewController.ServiceMenuItem));
+            RegionAggregator.AddItem(new mRegion(RegionType.MainMenuAccount, ModuleGuid, ViewController.PesonalDataMenuItem));
+            RegionAggregator.AddItem(new mRegion(RegionType.MainMenuAccount, ModuleGuid, ViewController.ServiceMenuItem));
         }
 
         public override void Load()

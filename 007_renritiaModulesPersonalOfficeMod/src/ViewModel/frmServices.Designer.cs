@@ -100,16 +100,16 @@ namespace renritia.Modules.PersonalOfficeModule.ViewModel {
 
 		private void CommunicationManager_ConnectionStatusChangedEvent(object sender, renritia.Utilities.ConnectionStatusChangedEventArgs args) {
 			switch (args.ConnectionStatus) {
-				case renritia.Components.Connection.ConnectionStatus.Authorized:
+				case renritia.Components.Connection.ConnectionStatus.Connected:
 					BecomeConnected();
 					break;
 				case renritia.Components.Connection.ConnectionStatus.Disconnected:
 					BecomeDisconnected();
 					break;
-				case renritia.Components.Connection.ConnectionStatus.Disconnecting:
+				case renritia.Components.Connection.ConnectionStatus.Unavailable:
 					BecomeDisconnected();
 					break;
-				case renritia.Components.Connection.ConnectionStatus.Subscribed:
+				case renritia.Components.Connection.ConnectionStatus.Standby:
 					BecomeConnected();
 					break;
 			}

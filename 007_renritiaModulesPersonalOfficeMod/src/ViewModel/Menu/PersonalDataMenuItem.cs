@@ -75,7 +75,7 @@ namespace renritia.Modules.PersonalOfficeModule.ViewModel.Menu
                     break;
                 }
 
-                case ConnectionStatus.Connecting:
+                case ConnectionStatus.Unavailable:
                 {
                     // Connecting counts as offline: the item stays in the disconnected state until
                     // the link is fully up.
@@ -89,7 +89,7 @@ namespace renritia.Modules.PersonalOfficeModule.ViewModel.Menu
                     break;
                 }
 
-                case ConnectionStatus.Reconnecting:
+                case ConnectionStatus.Standby:
                 {
                     // Reconnecting is treated like Connected, so the item keeps its connected
                     // state during a reconnect attempt, unlike Connecting.

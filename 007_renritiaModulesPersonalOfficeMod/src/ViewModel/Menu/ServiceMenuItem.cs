@@ -58,22 +58,22 @@ namespace renritia.Modules.PersonalOfficeModule.ViewModel.Menu
             // Statuses not listed leave Enabled unchanged.
             switch (args.ConnectionStatus)
             {
-                case ConnectionStatus.ClientConnected:
+                case ConnectionStatus.Connected:
                     // Status events may arrive off the UI thread, so Enabled is changed through
                     // the wrapper.
                     ThreadSafeWrapper.Wrap(BecomeConnected);
                     break;
 
-                case ConnectionStatus.ClientDisconnected:
+                case ConnectionStatus.Disconnected:
                     ThreadSafeWrapper.Wrap(BecomeDisconnected);
                     break;
 
-                case ConnectionStatus.ClientLost:
+                case ConnectionStatus.Unavailable:
                     ThreadSafeWrapper.Wrap(BecomeDisconnected);
                     break;
 
                 // A portability request counts as connected for this entry.
-                case ConnectionStatus.ClientPortabilityRequested:
+                case ConnectionStatus.Standby:
                     ThreadSafeWrapper.Wrap(BecomeConnected);
                     break;
             }

@@ -4,7 +4,6 @@ using renritia.Controllers;
 using renritia.Interfaces;
 using renritia.Modules.SoundModule.Model.Settings;
 using renritia.Modules.SoundModule.ViewModel.Settings;
-using dmDataTypes;
 using System.Media;
 
 namespace renritia.Modules.SoundModule.Controllers

@@ -89,8 +89,11 @@ namespace renritia.Modules.SoundModule.Controllers {
             // Matches the event name as text; returns null when no default sound has that name.
             return GetDefaultSounds().Find(item => item.ToString() == inEventName);
         }
+        /// <summary>
+        /// The sound the settings name for the event; the default one when the settings list none.
+        /// </summary>
         public static dmSound GetSoundByEvent(dmSoundEvent inEvent) {
-            return GetDefaultSounds().Find(item => item.SoundEvent == inEvent);
+            return SoundSettings.SoundList.Find(item => item.SoundEvent == inEvent) ?? GetDefaultSounds().Find(item => item.SoundEvent == inEvent);
         }
 
         public static mSoundSettings SoundSettings {

@@ -1,6 +1,6 @@
 using System.Resources;
 using System.Windows.Forms;
-using renritia.Components.Controls.Options.dmOptionsTabControl;
+using static renritia.Components.Controls.Options.dmOptionsTabControl;
 using renritia.Modules.SoundModule.Model;
 using renritia.Modules.SoundModule.Model.Settings;
 using renritia.Modules.SoundModule.ViewModel.Menu;
@@ -76,14 +76,13 @@ namespace renritia.Modules.SoundModule.Controllers {
 
 
         /// <summary>
-        /// CheckOnClick has already flipped the check state by the time this runs, so the new state
-        /// is the wanted setting.
+        /// Runs for the main item and its tray clone alike, so it flips the stored setting rather
+        /// than reading one item's check state; the change event then sets both check marks.
         /// </summary>
         private static void OnSoundsMenuItemClick() {
             try {
                 mSoundSettings settings = SoundModuleController.SoundSettings;
-                // Reads the cached main item, which is null if the property was never read.
-                settings.IsSoundsEnabled = _SoundsMenuItem.Checked;
+                settings.IsSoundsEnabled = !settings.IsSoundsEnabled;
                 // Assigning saves the settings and raises the change event, which updates every
                 // sound menu item and the SoundManager subscriptions.
                 SoundModuleController.SoundSettings = settings;

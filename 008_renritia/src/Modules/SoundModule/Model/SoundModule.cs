@@ -38,13 +38,13 @@ namespace renritia.Modules.SoundModule.Model {
 
         public override void AddViews() {
             // One SoundsMenuItem is the cached main instance that the click handler reads.
-            RegionAggregator.AddItem(new mRegion(RegionType.MainMenuTools, ModuleGuid, ViewController.SoundsMenuItem, String.Empty));
-            RegionAggregator.AddItem(new mRegion(RegionType.MainMenuTools, ModuleGuid, new ToolStripSeparator(), String.Empty));
-            RegionAggregator.AddItem(new mRegion(RegionType.TrayMenuItems, ModuleGuid, new ToolStripSeparator(), String.Empty));
+            RegionAggregator.AddItem(new mRegion(RegionType.MainMenuService, ModuleGuid, ViewController.SoundsMenuItem, String.Empty));
+            RegionAggregator.AddItem(new mRegion(RegionType.MainMenuService, ModuleGuid, new ToolStripSeparator(), String.Empty));
+            RegionAggregator.AddItem(new mRegion(RegionType.NotifyIconMenu, ModuleGuid, new ToolStripSeparator(), String.Empty));
             // The tray gets a clone so one item does not sit in two menus; the clone subscribes to
             // settings changes and keeps its check state in step.
-            RegionAggregator.AddItem(new mRegion(RegionType.TrayMenuItems, ModuleGuid, ViewController.SoundsMenuItem.Clone(), String.Empty));
-            RegionAggregator.AddItem(new mRegion(RegionType.SettingsPanels, ModuleGuid, ViewController.SoundSettingsPage, String.Empty));
+            RegionAggregator.AddItem(new mRegion(RegionType.NotifyIconMenu, ModuleGuid, ViewController.SoundsMenuItem.Clone(), String.Empty));
+            RegionAggregator.AddItem(new mRegion(RegionType.OptionsControl, ModuleGuid, ViewController.SoundSettingsPage, String.Empty));
         }
 
         public override void Load() {

@@ -1,4 +1,4 @@
-using renritia.Components.Controls.Options.dmOptionsTabControl;
+using static renritia.Components.Controls.Options.dmOptionsTabControl;
 using renritia.Modules.SoundModule.Controllers;
 using renritia.Modules.SoundModule.Model.Settings;
 

@@ -95,19 +95,19 @@ namespace renritia.Modules.SoundModule.Model.Sounds {
         }
         private void CommunicationManager_ConnectionStatusChangedEvent(object sender, ConnectionStatusChangedEventArgs args) {
             switch (args.ConnectionStatus) {
-                case ConnectionStatus.eConnected: {
+                case ConnectionStatus.Connected: {
                     ThreadSafeWrapper.Wrap(() => PlayConnected());
                     break;
                 }
-                case ConnectionStatus.eDisconnected: {
+                case ConnectionStatus.Disconnected: {
                     ThreadSafeWrapper.Wrap(() => PlayDisconnected());
                     break;
                 }
-                case ConnectionStatus.eUnavailable: {
+                case ConnectionStatus.Unavailable: {
                     ThreadSafeWrapper.Wrap(() => PlayUnavailable());
                     break;
                 }
-                case ConnectionStatus.eStandby: {
+                case ConnectionStatus.Standby: {
                     ThreadSafeWrapper.Wrap(() => PlayStandby());
                     break;
                 }

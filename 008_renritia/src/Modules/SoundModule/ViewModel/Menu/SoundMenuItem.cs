@@ -31,6 +31,15 @@ namespace renritia.Modules.SoundModule.ViewModel.Menu {
             SoundModuleController.SoundSettingsChangedEvent += new SoundSettingsChangedEventHandger(SoundModuleController_SoundSettingsChangedEvent);
         }
 
+        /// <summary>
+        /// The copy skips init, so it is subscribed here to follow the setting too.
+        /// </summary>
+        public new SoundMenuItem Clone() {
+            SoundMenuItem clone = (SoundMenuItem) base.Clone();
+            SoundModuleController.SoundSettingsChangedEvent += new SoundSettingsChangedEventHandger(clone.SoundModuleController_SoundSettingsChangedEvent);
+            return clone;
+        }
+
         private void SoundModuleController_SoundSettingsChangedEvent() {
             Checked = SoundModuleController.SoundSettings.IsSoundsEnabled;
         }
