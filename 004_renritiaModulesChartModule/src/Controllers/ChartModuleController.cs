@@ -5,13 +5,11 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
-using renritia.Components.Expert;
 using renritia.Components;
 using renritia.Components.Trade;
 using renritia.Components.Settings;
 using renritia.Controllers;
 using renritia.Serialiazer;
-using renritia.Components.ExpertManager;
 using renritia.Interfaces;
 using System.Drawing.Printing;
 
@@ -276,7 +274,7 @@ namespace renritia.Modules.ChartModule.Controllers
                     + reportResult.OpenPrice + "\t\t" + reportResult.Forecast + "\t\t";
                 // One extra tab for an up forecast keeps the following columns aligned, since its
                 // text prints shorter than the other forecast value.
-                if (reportResult.Forecast == ForecastType.UpForecast)
+                if (reportResult.Forecast == ForecastType.Buy)
                 {
                     reportString += "\t";
                 }

@@ -11,8 +11,6 @@ namespace renritia.Modules.ChartModule.Controllers
 
     using renritia.Modules.ChartModule.Model.Events;
     using renritia.Modules.ChartModule.Model.Report;
-    using renritia.Modules.ChartModule.Model.Utility;
-    using renritia.Modules.ChartModule.Model.Utility.Menu;
     using renritia.Modules.ChartModule.ViewModel.Addons;
     using renritia.Modules.ChartModule.ViewModel.Chart;
     using renritia.Modules.ChartModule.ViewModel.Menu;
@@ -132,7 +130,7 @@ namespace renritia.Modules.ChartModule.Controllers
 
         /// <summary>
         /// Fetches candles for the requested instrument and time frame and stores them. Data is
-        /// stored on NoError, and on ErrorAndNeedToClarifyInfo only when some candles came back.
+        /// stored on NoError, and on NotContainStrategiesError only when some candles came back.
         /// Every other error code drops the result without notice.
         /// </summary>
         public static void ChartControl_GetChartDataEvent(object sender, mGettingChartDataEventArgs args)
@@ -147,7 +145,7 @@ namespace renritia.Modules.ChartModule.Controllers
                     case dmError.NoError:
                         OnGotChartData(DataController.SubscriptionObject.getFI(args.InstrumentNumber), args.TF, candleDataList);
                         break;
-                    case dmError.ErrorAndNeedToClarifyInfo:
+                    case dmError.NotContainStrategiesError:
                         if (candleDataList != null)
                         {
                             OnGotChartData(DataController.SubscriptionObject.getFI(args.InstrumentNumber), args.TF, candleDataList);
@@ -432,7 +430,7 @@ namespace renritia.Modules.ChartModule.Controllers
                 if (_ChartMenuToolStripButton_SaveAs == null)
                 {
                     _ChartMenuToolStripButton_SaveAs = new ChartMenuSimpleToolStripButton(
-                        ResourceManager.GetString("ChartMenu_SaveAsText", Properties.Resources.Culture),
+                        ResourceManager.GetString("ChartMenu_SaveText", Properties.Resources.Culture),
                         Properties.Resources.save_as, args => OnSelectedChartSaveAs(), false);
                 }
                 return _ChartMenuToolStripButton_SaveAs;

@@ -42,18 +42,18 @@ namespace renritia.Modules.ChartModule.Model {
         /// have only one owner.
         /// </summary>
         public override void AddViews() {
-            base.RegionAggregator.AddItem(new mRegion(RegionType.DocumentsRegion, ModuleGuid, ViewController.ChartAggregator, string.Empty));
+            base.RegionAggregator.AddItem(new mRegion(RegionType.frmMainLeft, ModuleGuid, ViewController.ChartAggregator, string.Empty));
 
-            base.RegionAggregator.AddItem(new mRegion(RegionType.WindowMenu, ModuleGuid, ViewController.TreePanelMenuItem, string.Empty));
-            base.RegionAggregator.AddItem(new mRegion(RegionType.WindowMenu, ModuleGuid, ViewController.StatisticsMenuItem, string.Empty));
-            base.RegionAggregator.AddItem(new mRegion(RegionType.WindowMenu, ModuleGuid, new ToolStripSeparator(), string.Empty));
+            base.RegionAggregator.AddItem(new mRegion(RegionType.MainMenuView, ModuleGuid, ViewController.TreePanelMenuItem, string.Empty));
+            base.RegionAggregator.AddItem(new mRegion(RegionType.MainMenuView, ModuleGuid, ViewController.StatisticsMenuItem, string.Empty));
+            base.RegionAggregator.AddItem(new mRegion(RegionType.MainMenuView, ModuleGuid, new ToolStripSeparator(), string.Empty));
 
-            base.RegionAggregator.AddItem(new mRegion(RegionType.ToolsMenu, ModuleGuid, ViewController.SpecificationsMenuItem, string.Empty));
-            base.RegionAggregator.AddItem(new mRegion(RegionType.ToolsMenu, ModuleGuid, ViewController.CalculatorMenuItem, string.Empty));
-            base.RegionAggregator.AddItem(new mRegion(RegionType.ToolsMenu, ModuleGuid, new ToolStripSeparator(), string.Empty));
+            base.RegionAggregator.AddItem(new mRegion(RegionType.MainMenuService, ModuleGuid, ViewController.SpecificationsMenuItem, string.Empty));
+            base.RegionAggregator.AddItem(new mRegion(RegionType.MainMenuService, ModuleGuid, ViewController.CalculatorMenuItem, string.Empty));
+            base.RegionAggregator.AddItem(new mRegion(RegionType.MainMenuService, ModuleGuid, new ToolStripSeparator(), string.Empty));
 
-            base.RegionAggregator.AddItem(new mRegion(RegionType.ToolStrip, ModuleGuid, ViewController.ChartToolStrip, string.Empty));
-            base.RegionAggregator.AddItem(new mRegion(RegionType.ToolStrip, ModuleGuid, ViewController.ViewToolStrip, string.Empty));
+            base.RegionAggregator.AddItem(new mRegion(RegionType.Tools, ModuleGuid, ViewController.ChartToolStrip, string.Empty));
+            base.RegionAggregator.AddItem(new mRegion(RegionType.Tools, ModuleGuid, ViewController.ViewToolStrip, string.Empty));
         }
 
         public override void Load() {

@@ -339,23 +339,23 @@ namespace renritia.Charts.View
         {
             get
             {
-                // Only exactly All and Text map to Highly and Normal; Graphics or any other
-                // combination reads as None, so such a value set through Chart_AntiAliasing does
+                // Only exactly All and Text map to High and Middle; Graphics or any other
+                // combination reads as Low, so such a value set through Chart_AntiAliasing does
                 // not survive a save and reload of settings.
                 switch (chart1.AntiAliasing)
                 {
                     case AntiAliasingStyles.All:
-                        return ChartQuolity.Highly;
+                        return ChartQuolity.High;
                     case AntiAliasingStyles.Text:
-                        return ChartQuolity.Normal;
+                        return ChartQuolity.Middle;
                     default:
-                        return ChartQuolity.None;
+                        return ChartQuolity.Low;
                 }
             }
             set
             {
-                chart1.AntiAliasing = (value == ChartQuolity.Normal) ? AntiAliasingStyles.Text
-                    : ((value == ChartQuolity.Highly) ? AntiAliasingStyles.All : AntiAliasingStyles.None);
+                chart1.AntiAliasing = (value == ChartQuolity.Middle) ? AntiAliasingStyles.Text
+                    : ((value == ChartQuolity.High) ? AntiAliasingStyles.All : AntiAliasingStyles.None);
             }
         }
 
@@ -592,7 +592,7 @@ namespace renritia.Charts.View
                                     chart1.Series[PriceSeriesName].Points[count].MarkerImage = Application.StartupPath
                                         + ViewController.mChart_MarkerSellPath;
                                     break;
-                                case ForecastType.None:
+                                case ForecastType.Stop:
                                     chart1.Series[PriceSeriesName].Points[count].MarkerImage = Application.StartupPath
                                         + ViewController.mChart_MarkerStopPath;
                                     break;
@@ -695,7 +695,7 @@ namespace renritia.Charts.View
                 Statistics defaultStatistics = getStatistics("General");
                 List<CandleData> candleList = DataController.GetCandleDataInterval(inCandleDataList,
                     defaultStatistics.StartPeriod, defaultStatistics.EndPeriod);
-                if (defaultStatistics.SingleDirection && defaultStatistics.SingleDirectionForecastType != ForecastType.None)
+                if (defaultStatistics.SingleDirection && defaultStatistics.SingleDirectionForecastType != ForecastType.Stop)
                 {
                     DataController.FilterCandleDataListBySingleDirection(
                         ref candleList, defaultStatistics.SingleDirectionForecastType);
@@ -712,14 +712,14 @@ namespace renritia.Charts.View
                     Chart_AddCandleData(candleList);
                     List<double> profitCurve = null;
                     List<ReportResult> reportResultList = null;
-                    // profitCurve and reportResultList are passed by reference and read after each
+                    // profitCurve and reportResultList are filled (out) and read after each
                     // call; each strategy's reports join the combined list before its own
                     // statistics are finalised.
                     foreach (var item in SelectedStrategyList)
                     {
                         Statistics stat = getStatistics(item.Number.ToString());
                         DataController.GetProfitCurve(candleList, item.Number,
-                            FinanceInstrument, stat, ref profitCurve, ref reportResultList);
+                            FinanceInstrument, stat, out profitCurve, out reportResultList);
                         Chart_AddStrategyProfitData(candleList, profitCurve, item.Number);
                         outReportResultList.AddRange(reportResultList);
                         DataController.SetStatisticsFinalResults(reportResultList, profitCurve, ref stat);

@@ -195,12 +195,12 @@ namespace renritia.Charts.View
             this.btnPeriod_H4.Checked = true;
             break;
           }
-        case TimeFrame.Daily:
+        case TimeFrame.D1:
           {
             this.btnPeriod_D1.Checked = true;
             break;
           }
-        case TimeFrame.Weekly:
+        case TimeFrame.W1:
           {
             this.btnPeriod_W1.Checked = true;
             break;
@@ -211,13 +211,13 @@ namespace renritia.Charts.View
     {
       // Weekly is returned when W1 is checked or nothing is. An unlisted TimeFrame passed to
       // SetPeriod therefore comes back as Weekly.
-      TimeFrame result = TimeFrame.Weekly;
+      TimeFrame result = TimeFrame.W1;
       //
       if (this.btnPeriod_M15.Checked) { result = TimeFrame.M15; }
       else if (this.btnPeriod_M30.Checked) { result = TimeFrame.M30; }
       else if (this.btnPeriod_H1.Checked) { result = TimeFrame.H1; }
       else if (this.btnPeriod_H4.Checked) { result = TimeFrame.H4; }
-      else if (this.btnPeriod_D1.Checked) { result = TimeFrame.Daily; }
+      else if (this.btnPeriod_D1.Checked) { result = TimeFrame.D1; }
       //
       return result;
     } //GetPeriod

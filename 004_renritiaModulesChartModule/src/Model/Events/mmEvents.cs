@@ -2,10 +2,7 @@ using System;
 
 
 using renritia.Components;
-using renritia.Components.Holders;
 using renritia.Controllers;
-using renritia.Core;
-using renritia.MainCore.Indicators;
 namespace renritia.Modules.ChartModule.Model.Events {
     #region ReportSavingEventArgs
     /// <summary>

@@ -121,7 +121,7 @@ namespace renritia.Modules.ChartModule.ViewModel.Chart
                     // nothing is added and nodeInfo.Form stays empty.
                     switch (nodeInfo.NodeAction)
                     {
-                        case NodeAction.ShowChart:
+                        case NodeAction.Show:
                             ChartControl frmChart = new ChartControl();
                             frmChart.mInitializeComponent(this.Theme, node.Text);
                             frmChart.StatisticsVisibleChangedEvent += frmChild_StatisticsVisibleChangedEvent;
@@ -347,21 +347,21 @@ namespace renritia.Modules.ChartModule.ViewModel.Chart
             {
                 case MarketType.CFD:
                     return this.nodeCFD;
-                case MarketType.Commodities:
+                case MarketType.Commodity:
                     return this.nodeCommodities;
-                case MarketType.Indexes:
+                case MarketType.Index:
                     return this.nodeIndexes;
-                case MarketType.Metals:
+                case MarketType.Metal:
                     return this.nodeMetals;
-                case MarketType.Raws:
+                case MarketType.Raw:
                     return this.nodeRaws;
                 case MarketType.UXStock:
                     return this.nodeUXStock;
                 case MarketType.UXFutures:
                     return this.nodeUXFutures;
-                case MarketType.RTSForts:
+                case MarketType.RTSFORTS:
                     return this.nodeRTSFORTS;
-                case MarketType.RTSStandard:
+                case MarketType.RTSStockStandard:
                     return this.nodeRTSStandard;
                 default:
                     return this.nodeExchangeMarket;
@@ -381,7 +381,7 @@ namespace renritia.Modules.ChartModule.ViewModel.Chart
                 foreach (FinanceInstrument FI in DataController.SubscriptionObject.getDistinctFI())
                 {
                     newNode = this.getNodeByMarketType(FI.MarketType).Nodes.Add(FI.ShortName, FI.ShortName, "child.png", "child.png");
-                    newNode.Tag = new NodeInfo(NodeAction.ShowChart);
+                    newNode.Tag = new NodeInfo(NodeAction.Show);
                     this.allNodes.Add(newNode);
                 }
             }

@@ -685,7 +685,7 @@ namespace renritia.Modules.ChartModule.ViewModel.Chart
             this.chartAdditionalExpandPanel1.OnlyIntradayTrading = false;
             this.chartAdditionalExpandPanel1.OvernightBrokerageSize = 1;
             this.chartAdditionalExpandPanel1.SingleDirection = false;
-            this.chartAdditionalExpandPanel1.SingleDirectionForecastType = renritia.Components.ForecastType.NoLoss;
+            this.chartAdditionalExpandPanel1.SingleDirectionForecastType = renritia.Components.ForecastType.Stop;
             this.toolTip1.SetToolTip(this.chartAdditionalExpandPanel1, resources.GetString("chartAdditionalExpandPanel1.ToolTip"));
             this.chartAdditionalExpandPanel1.UncheckedColor = System.Drawing.Color.Empty;
             this.chartAdditionalExpandPanel1.UseOvernightBrokerage = false;

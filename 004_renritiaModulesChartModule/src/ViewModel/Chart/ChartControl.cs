@@ -121,7 +121,7 @@ namespace renritia.Modules.ChartModule.ViewModel.Chart
         {
             get
             {
-                if (LotType == LotType.Quantity)
+                if (LotType == LotType.Fix)
                 {
                     return Math.Round((double)lotSizeValue.Value, 0);
                 }
@@ -833,7 +833,7 @@ namespace renritia.Modules.ChartModule.ViewModel.Chart
         /// </summary>
         private void OnLotTypeValueChanged()
         {
-            if(LotType == LotType.Quantity)
+            if(LotType == LotType.Fix)
             {
                 lotSizeValue.Maximum = 9999999;
                 lotSizeValue.DecimalPlaces = 0;

@@ -47,7 +47,7 @@ namespace renritia.Modules.ChartModule.ViewModel.Reports
                 // With no frequency items the report falls back to daily rather than casting an
                 // index from an empty list.
                 if (frequencyValue.Items.Count == 0)
-                    return StatisticsFrequency.Frequency_Daily;
+                    return StatisticsFrequency.Weekly;
 
                 // The list position is cast straight to the enum, so the items must stay in the
                 // same order as StatisticsFrequency's values.

@@ -3,8 +3,6 @@ using System;
 using renritia.Components;
 using renritia.Components.Controls.ToolStrip;
 using renritia.Utilities;
-using renritia.Specification;
-using renritia.Modules.ChartModule.Common.ChartDialog;
 using renritia.Modules.ChartModule.Controllers;
 
 namespace renritia.Modules.ChartModule.ViewModel.ToolStrip {

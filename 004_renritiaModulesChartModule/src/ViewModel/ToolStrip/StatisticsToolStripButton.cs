@@ -3,7 +3,6 @@ using System;
 using renritia.Components;
 using renritia.Components.Controls.ToolStrip;
 using renritia.Utilities;
-using renritia.Modules.ChartModule.Common.ChartDialog;
 using renritia.Modules.ChartModule.Controllers;
 using renritia.Modules.ChartModule.Model.Events;
 

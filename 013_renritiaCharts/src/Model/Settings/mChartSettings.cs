@@ -54,7 +54,7 @@ namespace renritia.Charts.Model.Settings
                 SeriesChartType = SeriesChartType.Stock,//Тип отображения цен на фонд. инструмент
                 
                 TimeFrame = TimeFrame.M1,
-                ChartQuolity = ChartQuolity.HIGH,
+                ChartQuolity = ChartQuolity.High,
                 
                 IsForecastsShow = true,//Отображать прогнозные цены?
                 IsTitleShow = true,//Отображать строку заголовка?
