@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using renritia.Components;
+using renritia.Components.Modules;
 using renritia.Components.Order;
 using renritia.Components.Settings;
 using renritia.Components.Store;
@@ -107,6 +108,18 @@ namespace renritia.Tests
             Assert.Equal(7, l_Loaded.Interval);
             Assert.Equal("here", l_Loaded.Source);
             Assert.True(File.Exists(Path.Combine("config", "coretest.cfg")));
+        }
+    
+        [Fact]
+        public void CatalogLoadsTheModulesOfItsFolder()
+        {
+            ModuleCatalog l_Catalog = ModuleCatalog.getDefaultCatalog();
+            Assert.Equal(ModuleError.NoError, ModuleController.LoadModules(ref l_Catalog));
+            Assert.Equal(Directory.GetFiles(l_Catalog.Directory, "*Module.dll").Length, l_Catalog.ModuleList.Count);
+            Assert.Contains(l_Catalog.ModuleList, m => m.GetType().Name == "AuthModule");
+
+            ModuleCatalog l_Missing = ModuleCatalog.getCatalog(Path.Combine(l_Catalog.Directory, "no-such-folder"));
+            Assert.Equal(ModuleError.ModuleCatalogNotDefinedError, ModuleController.LoadModules(ref l_Missing));
         }
     }
 }
