@@ -27,14 +27,17 @@ namespace renritia.Modules.PersonalOfficeModule.ViewModel
         /// <summary>
         /// The form is reused, so the bounds are set from the current time each time it is shown.
         /// </summary>
-        protected override void OnShown(EventArgs e)
+        protected override void OnVisibleChanged(EventArgs e)
         {
-            DateTime now = DateTime.Now;
-            DelayDateValue.MinDate = DateTimePicker.MinimumDateTime;
-            DelayDateValue.MaxDate = now + mParameters.MaxDelayTimeSpan;
-            DelayDateValue.MinDate = now + mParameters.MinDelayTimeSpan;
-            DelayDateValue.Value = DelayDateValue.MinDate;
-            base.OnShown(e);
+            if (Visible)
+            {
+                DateTime now = DateTime.Now;
+                DelayDateValue.MinDate = DateTimePicker.MinimumDateTime;
+                DelayDateValue.MaxDate = now + mParameters.MaxDelayTimeSpan;
+                DelayDateValue.MinDate = now + mParameters.MinDelayTimeSpan;
+                DelayDateValue.Value = DelayDateValue.MinDate;
+            }
+            base.OnVisibleChanged(e);
         }
 
         private void NotifyDelayingForecasts()
