@@ -42,6 +42,8 @@ namespace renritia.Tests
             Program.Host(Server, Port);
             ICommunicationController proxy = (ICommunicationController)Activator.GetObject(typeof(ICommunicationController), "tcp://127.0.0.1:" + Port + "/" + Program.Uri);
             Manager = dmCommunicationManager.getController(proxy);
+            // the manager is one for the process: a session another test class left open is closed
+            Manager.Disconnect();
             new ForecastModule().Initialize(Manager, new RegionAggregator(), new standardMainWindowThemeCreator().CreateStandardTheme());
         }
 
