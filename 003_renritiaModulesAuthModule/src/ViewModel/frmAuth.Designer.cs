@@ -123,7 +123,7 @@ namespace renritia.Modules.AuthModule.ViewModel
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Connect";
-            this.Load += new System.EventHandler(this.frmAuth_Load);
+            this.VisibleChanged += new System.EventHandler(this.frmAuth_VisibleChanged);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -68,8 +68,15 @@ namespace renritia.Modules.AuthModule.ViewModel
 
         #region Event Handlers
 
-        private void frmAuth_Load(object sender, EventArgs e)
+        /// <summary>
+        /// Each time the dialog is shown: the saved logins, the last login and its remembered password.
+        /// </summary>
+        private void frmAuth_VisibleChanged(object sender, EventArgs e)
         {
+            if (!Visible)
+            {
+                return;
+            }
             errorProvider.Clear();
             cbLogin.Items.Clear();
             foreach (dmUser user in DataController.LoadUserList().GetUserList())
@@ -78,6 +85,7 @@ namespace renritia.Modules.AuthModule.ViewModel
             }
             cbLogin.Text = AuthModuleController.AuthSettings.Account;
             tbPassword.Text = String.Empty;
+            cbLogin_SelectedIndexChanged(sender, e);
         }
 
         private void cbLogin_SelectedIndexChanged(object sender, EventArgs e)
