@@ -1,6 +1,6 @@
 <?xml version="1.0" encoding="utf-8"?>
 <!-- Stands in for the update server's index (upd.sc) at the update source: serve this folder with
-     python3 -m http.server 8765 --bind 127.0.0.1 --directory stubs/UpdateSource
+     python3 -m http.server 8765 -b 127.0.0.1 -d stubs/UpdateSource
      It offers whatsnew.txt (newer than 2026-01-01), then starts the OutUpdater, which restarts renritia.dmWindows.exe. -->
 <Scenario xmlns:xsd="http://www.w3.org/2001/XMLSchema" xmlns:xsi="http://www.w3.org/2001/XMLSchema-instance">
   <OperationList>

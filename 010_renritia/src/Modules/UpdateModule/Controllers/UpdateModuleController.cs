@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Diagnostics;
+using System.Threading;
 using System.Windows.Forms;
 
 using renritia.Components.Store;
@@ -181,6 +182,7 @@ namespace renritia.Modules.UpdateModule.Controllers
                         _UpdateBackgroundWorker = Singleton<UpdateBackgroundWorker, LazyAllocator<UpdateBackgroundWorker>>.Instance;
                         ((UpdateBackgroundWorker)_UpdateBackgroundWorker).setConfig(Settings.CheckUpdateHourCount, Settings.UpdateScenarioURL);
                         ((UpdateBackgroundWorker)_UpdateBackgroundWorker).UpdatesAvailableEvent += _UpdateBackgroundWorker_UpdatesAvailableEvent;
+                        _UIContext = SynchronizationContext.Current;
                     }
                 }
 
@@ -188,9 +190,15 @@ namespace renritia.Modules.UpdateModule.Controllers
             }
         }
 
+        //Поток интерфейса, в котором показываются диалоги обновления
+        private static SynchronizationContext _UIContext;
+
         private static void _UpdateBackgroundWorker_UpdatesAvailableEvent(object sender, renritia.Updating.Model.Utilities.mUpdatesAvailableEventArgs e)
         {
-            ViewController.ShowUpdatesAvailableDialog(e);
+            if (_UIContext != null)
+                _UIContext.Send(state => ViewController.ShowUpdatesAvailableDialog(e), null);
+            else
+                ViewController.ShowUpdatesAvailableDialog(e);
         }
 
     }
