@@ -373,16 +373,13 @@ namespace renritia.Modules.AuthModule.Controllers
              MessageBoxIcon.Error);
         }
 
-        /// <summary>
-        /// Shown with the error icon even though it reports success.
-        /// </summary>
         private static void PasswordRecoverySuccessfulViewEvent()
         {
             MessageBox.Show(AuthForm,
              GetResourceString("PasswordRecoverySuccessfulText"),
              String.Empty,
              MessageBoxButtons.OK,
-             MessageBoxIcon.Error);
+             MessageBoxIcon.Information);
         }
 
         private static void _frmOpenAccount_TermsOpeningEvent(object sender, EventArgs e)

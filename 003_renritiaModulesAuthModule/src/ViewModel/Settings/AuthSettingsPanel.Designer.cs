@@ -70,7 +70,8 @@ namespace renritia.Modules.AuthModule.ViewModel.Settings
             // 
             // dtpCheckConnectionFrom
             // 
-            this.dtpCheckConnectionFrom.Format = System.Windows.Forms.DateTimePickerFormat.Time;
+            this.dtpCheckConnectionFrom.CustomFormat = "HH:mm:ss";
+            this.dtpCheckConnectionFrom.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpCheckConnectionFrom.Location = new System.Drawing.Point(70, 70);
             this.dtpCheckConnectionFrom.Name = "dtpCheckConnectionFrom";
             this.dtpCheckConnectionFrom.ShowUpDown = true;
@@ -86,7 +87,8 @@ namespace renritia.Modules.AuthModule.ViewModel.Settings
             // 
             // dtpCheckConnectionTill
             // 
-            this.dtpCheckConnectionTill.Format = System.Windows.Forms.DateTimePickerFormat.Time;
+            this.dtpCheckConnectionTill.CustomFormat = "HH:mm:ss";
+            this.dtpCheckConnectionTill.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpCheckConnectionTill.Location = new System.Drawing.Point(200, 70);
             this.dtpCheckConnectionTill.Name = "dtpCheckConnectionTill";
             this.dtpCheckConnectionTill.ShowUpDown = true;
