@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using renritia.Components;
-using renritia.Components.Connection;
 using renritia.Controllers;
 using renritia.dmWindows.Controllers;
 using renritia.dmWindows.Model.Settings;
@@ -34,6 +33,8 @@ namespace renritia.Tests
 				mUi.CreateControl();
 				ViewController.FinishRegionAggregatorRender();
 				Window = new dmMainWindow();
+				// A handle now, so connection events from other threads reach the title through Invoke.
+				IntPtr handle = Window.Handle;
 				Window.RenderModulesToView(AppController.ModuleCatalog);
 				ready.Set();
 				Application.Run();
@@ -119,10 +120,15 @@ namespace renritia.Tests
 		}
 
 		[Fact]
-		public void TitleShowsTheProgramNameAndTheConnectionStatus()
+		public void TitleShowsTheProgramNameAndFollowsTheConnectionStatus()
 		{
-			Assert.Equal(ConnectionStatus.Disconnected, AppController.CommunicationManager.Status);
-			Assert.Equal("Light Terminal Desktop [Disconnected]", f.Window.Text);
+			f.Ui(() =>
+			{
+				AppController.CommunicationManager.Standby();
+				Assert.Equal("Light Terminal Desktop [Standby]", f.Window.Text);
+				AppController.CommunicationManager.Disconnect();
+				Assert.Equal("Light Terminal Desktop [Disconnected]", f.Window.Text);
+			});
 		}
 
 		[Fact]
@@ -187,16 +193,16 @@ namespace renritia.Tests
 		{
 			f.Ui(() =>
 			{
-				dmMainWindow window = new dmMainWindow();
-				WindowController.MainSettings = new mMainSettings { IsMinimizeOnClose = true };
-				window.Show();
-				window.Close();
-				Assert.False(window.IsDisposed);
-				Assert.False(window.Visible);
+				f.Window.Show();
+				FormClosingEventArgs close = new FormClosingEventArgs(CloseReason.UserClosing, false);
 				WindowController.MainSettings = mMainSettings.getDefault();
-				window.Show();
-				window.Close();
-				Assert.True(window.IsDisposed);
+				typeof(dmMainWindow).GetMethod("dmMainWindow_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f.Window, new object[] { null, close });
+				Assert.False(close.Cancel);
+				WindowController.MainSettings = new mMainSettings { IsMinimizeOnClose = true };
+				f.Window.Close();
+				Assert.False(f.Window.IsDisposed);
+				Assert.False(f.Window.Visible);
+				WindowController.MainSettings = mMainSettings.getDefault();
 			});
 		}
 
