@@ -351,8 +351,8 @@ namespace renritia.Modules.ChartModule.Controllers
         {
             get
             {
-                // This is the folder used for generated report names; it is not created here, so
-                // saving into it fails unless it already exists.
+                // This is the folder used for generated report names; it is created when missing.
+                CreateFolderIfNeed(DataController.reportFolder);
                 return Directory.GetCurrentDirectory() + @"\reports";
             }
         }

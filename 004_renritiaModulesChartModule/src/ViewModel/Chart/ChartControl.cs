@@ -539,6 +539,8 @@ namespace renritia.Modules.ChartModule.ViewModel.Chart
                 if (csd.IsDeleteNecessary())
                 {
                         ChartModuleController.DeleteHistory(FinanceInstrument, TimeFrame);
+                        // The cached device shares this list: emptied, the whole history is reloaded.
+                        csd.CandleDataList.Clear();
                 }
                 args.InstrumentNumber = FinanceInstrument.Number;
                 args.TF = TimeFrame;
