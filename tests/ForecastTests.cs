@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using renritia.Components.Connection;
 using renritia.Components.Regions;
@@ -20,7 +21,8 @@ namespace renritia.Tests
 {
     /// <summary>
     /// The forecast server stand-in on a copy of its sample data, served over remoting, and the
-    /// forecast module initialized against the one dmCommunicationManager, as the client does.
+    /// forecast module initialized against the one dmCommunicationManager on a UI thread of its own
+    /// that keeps running, as the client's does (the module's forms outlive this class).
     /// </summary>
     public class ForecastFixture : IDisposable
     {
@@ -28,6 +30,7 @@ namespace renritia.Tests
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "renritia-forecast-" + Guid.NewGuid().ToString("N"));
         public readonly CommunicationController Server;
         public readonly dmCommunicationManager Manager;
+        Control mUi;
 
         public ForecastFixture()
         {
@@ -44,7 +47,24 @@ namespace renritia.Tests
             Manager = dmCommunicationManager.getController(proxy);
             // the manager is one for the process: a session another test class left open is closed
             Manager.Disconnect();
-            new ForecastModule().Initialize(Manager, new RegionAggregator(), new standardMainWindowThemeCreator().CreateStandardTheme());
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Thread ui = new Thread(() =>
+            {
+                mUi = new Control();
+                mUi.CreateControl();
+                new ForecastModule().Initialize(Manager, new RegionAggregator(), new standardMainWindowThemeCreator().CreateStandardTheme());
+                ready.Set();
+                Application.Run();
+            });
+            ui.IsBackground = true;
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            ready.WaitOne();
+        }
+
+        public void Ui(Action inAction)
+        {
+            mUi.Invoke(inAction);
         }
 
         public void SignIn()
@@ -82,15 +102,18 @@ namespace renritia.Tests
         [Fact]
         public void SignedIn_PanelListsTheSubscribedStrategiesSignals()
         {
-            DataGridView grid = Grid("ForecastGridView");
-            // sample subscriptions: strategies 1 and 20 (EURUSD H4), 4 (GBPUSD H4), 36 (Oil D1)
-            Assert.Equal(new[] { "1", "20", "36", "4" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).OrderBy(s => s));
-            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "4");
-            Assert.IsType<System.Drawing.Bitmap>(row.Cells[0].Value);
-            Assert.Equal(DataController.SubscriptionObject.getStrategy(4).fn.ShortName, row.Cells[2].Value);
-            Assert.Equal(renritia.Components.TimeFrame.H4, row.Cells[3].Value);
-            Assert.Equal(DataController.AddTimeFrameToDateTime(new DateTime(2026, 12, 11, 20, 0, 0), DataController.SubscriptionObject.getStrategy(4)), row.Cells[4].Value);
-            Assert.Equal(1.3069.ToString(), row.Cells[5].Value);
+            f.Ui(() =>
+            {
+                DataGridView grid = Grid("ForecastGridView");
+                // sample subscriptions: strategies 1 and 20 (EURUSD H4), 4 (GBPUSD H4), 36 (Oil D1)
+                Assert.Equal(new[] { "1", "20", "36", "4" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).OrderBy(s => s));
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "4");
+                Assert.IsType<System.Drawing.Bitmap>(row.Cells[0].Value);
+                Assert.Equal(DataController.SubscriptionObject.getStrategy(4).fn.ShortName, row.Cells[2].Value);
+                Assert.Equal(renritia.Components.TimeFrame.H4, row.Cells[3].Value);
+                Assert.Equal(DataController.AddTimeFrameToDateTime(new DateTime(2026, 12, 11, 20, 0, 0), DataController.SubscriptionObject.getStrategy(4)), row.Cells[4].Value);
+                Assert.Equal(1.3069.ToString(), row.Cells[5].Value);
+            });
         }
 
         [Fact]
@@ -103,10 +126,14 @@ namespace renritia.Tests
             {
                 DateTime cue = new DateTime(2026, 12, 12, 0, 0, 0);
                 File.AppendAllText(Path.Combine(f.Folder, "quotes", "EURUSD_H4.txt"), cue.ToString("yyyy-MM-dd HH:mm") + "\t1.07\t1.08\t1.06\t1.075\t500\tBuy\tSell\n");
+                // called here, not on the UI thread: the callback comes back on a remoting thread
                 f.Server.CheckQuotes();
 
-                DataGridViewRow row = Grid("ForecastGridView").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "1");
-                Assert.Equal(DataController.AddTimeFrameToDateTime(cue, DataController.SubscriptionObject.getStrategy(1)), row.Cells[4].Value);
+                f.Ui(() =>
+                {
+                    DataGridViewRow row = Grid("ForecastGridView").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "1");
+                    Assert.Equal(DataController.AddTimeFrameToDateTime(cue, DataController.SubscriptionObject.getStrategy(1)), row.Cells[4].Value);
+                });
                 Assert.Equal(renritia.Components.ForecastType.Buy, ForecastModuleController.CurrentForecastList.First(fc => fc.Strategy == 1).Cue);
                 Assert.True(changed >= 1);
             }
@@ -119,119 +146,137 @@ namespace renritia.Tests
         [Fact]
         public void HistoryPanel_ReQueriesWhenTheDayCountChanges()
         {
-            NumericUpDown days = Get<NumericUpDown>(ViewController.ForecastForm, "FarecastHistoryLagValue");
-            DataGridView grid = Grid("ForecastHistoryGridView");
-            days.Value = 1;
-            days.Value = 31;
-            int month = grid.Rows.Count;
-            days.Value = 1;
-            Assert.InRange(grid.Rows.Count, 1, month - 1);
-            Assert.Equal(grid.Rows.Count.ToString(), Get<TextBox>(ViewController.ForecastForm, "ForecastHistoryCountValue").Text);
+            f.Ui(() =>
+            {
+                NumericUpDown days = Get<NumericUpDown>(ViewController.ForecastForm, "FarecastHistoryLagValue");
+                DataGridView grid = Grid("ForecastHistoryGridView");
+                days.Value = 1;
+                days.Value = 31;
+                int month = grid.Rows.Count;
+                days.Value = 1;
+                Assert.InRange(grid.Rows.Count, 1, month - 1);
+                Assert.Equal(grid.Rows.Count.ToString(), Get<TextBox>(ViewController.ForecastForm, "ForecastHistoryCountValue").Text);
+            });
         }
 
         [Fact]
         public void PanelToggles_MenuToolbarAndHideButtonsEachToggleOnce()
         {
-            ViewController.ForecastForm.Show();
-            Panel forecasts = Panel("ForecastPanel"), history = Panel("ForecastHistoryPanel");
-            Assert.True(forecasts.Visible);
+            f.Ui(() =>
+            {
+                ViewController.ForecastForm.Show();
+                Panel forecasts = Panel("ForecastPanel"), history = Panel("ForecastHistoryPanel");
+                Assert.True(forecasts.Visible);
 
-            Get<Button>(ViewController.ForecastForm, "btnForecastPanelHide").PerformClick();
-            Assert.False(forecasts.Visible);
-            Assert.False(ViewController.ForecastMenuItem.Checked);
-            ViewController.ForecastMenuItem.PerformClick();
-            Assert.True(forecasts.Visible);
-            ViewController.ForecastToolStripButton.PerformClick();
-            Assert.False(forecasts.Visible);
-            ViewController.ForecastToolStripButton.PerformClick();
-            Assert.True(ViewController.ForecastToolStripButton.Checked);
+                Get<Button>(ViewController.ForecastForm, "btnForecastPanelHide").PerformClick();
+                Assert.False(forecasts.Visible);
+                Assert.False(ViewController.ForecastMenuItem.Checked);
+                ViewController.ForecastMenuItem.PerformClick();
+                Assert.True(forecasts.Visible);
+                ViewController.ForecastToolStripButton.PerformClick();
+                Assert.False(forecasts.Visible);
+                ViewController.ForecastToolStripButton.PerformClick();
+                Assert.True(ViewController.ForecastToolStripButton.Checked);
 
-            Get<Button>(ViewController.ForecastForm, "btnForecastHistoryPanelHide").PerformClick();
-            Assert.False(history.Visible);
-            ViewController.ForecastHistoryMenuItem.PerformClick();
-            Assert.True(history.Visible);
-            ViewController.ForecastHistoryToolStripButton.PerformClick();
-            Assert.False(history.Visible);
-            ViewController.ForecastHistoryToolStripButton.PerformClick();
-            Assert.True(history.Visible);
-            ViewController.ForecastForm.Hide();
-            ViewController.OutsideForecastForm.Hide();
+                Get<Button>(ViewController.ForecastForm, "btnForecastHistoryPanelHide").PerformClick();
+                Assert.False(history.Visible);
+                ViewController.ForecastHistoryMenuItem.PerformClick();
+                Assert.True(history.Visible);
+                ViewController.ForecastHistoryToolStripButton.PerformClick();
+                Assert.False(history.Visible);
+                ViewController.ForecastHistoryToolStripButton.PerformClick();
+                Assert.True(history.Visible);
+                ViewController.ForecastForm.Hide();
+                ViewController.OutsideForecastForm.Hide();
+            });
         }
 
         [Fact]
         public void HidingTheInsideForm_ShowsTheDetachedOne()
         {
-            ViewController.ForecastForm.Show();
-            Assert.False(ViewController.OutsideForecastForm.Visible);
-            ViewController.ForecastForm.Hide();
-            Assert.True(ViewController.OutsideForecastForm.Visible);
-            Assert.True(ViewController.OutsideForecastForm.TopMost);
-            ViewController.ForecastForm.Show();
-            Assert.False(ViewController.OutsideForecastForm.Visible);
-            ViewController.ForecastForm.Hide();
-            ViewController.OutsideForecastForm.Hide();
+            f.Ui(() =>
+            {
+                ViewController.ForecastForm.Show();
+                Assert.False(ViewController.OutsideForecastForm.Visible);
+                ViewController.ForecastForm.Hide();
+                Assert.True(ViewController.OutsideForecastForm.Visible);
+                Assert.True(ViewController.OutsideForecastForm.TopMost);
+                ViewController.ForecastForm.Show();
+                Assert.False(ViewController.OutsideForecastForm.Visible);
+                ViewController.ForecastForm.Hide();
+                ViewController.OutsideForecastForm.Hide();
+            });
         }
 
         [Fact]
         public void CalendarAndLiveWindows_OpenAndCloseFromMenuAndToolbar()
         {
-            ViewController.EconomicCalendarMenuItem.PerformClick();
-            Assert.True(ViewController.EconomicCalendarForm.Visible);
-            Assert.True(ViewController.EconomicCalendarToolStripButton.Checked);
-            Assert.False(ViewController.OnlineMenuItem.Checked);
-            Assert.Equal("ecal.forexpros.com", ViewController.EconomicCalendarForm.Uri.Host);
-            ViewController.EconomicCalendarToolStripButton.PerformClick();
-            Assert.False(ViewController.EconomicCalendarForm.Visible);
-
-            var live = new[] {
-                Tuple.Create((ToolStripItem)ViewController.IndicesLiveMenuItem, (Form)ViewController.IndicesLiveForm, "indrates.forexpros.com"),
-                Tuple.Create((ToolStripItem)ViewController.CommodityFuturesLiveToolStripMenuItem, (Form)ViewController.CommodityFuturesLiveForm, "comrates.forexpros.com"),
-                Tuple.Create((ToolStripItem)ViewController.Notify_CurrencyExchangeRatesLiveMenuItem, (Form)ViewController.CurrencyExchangeRatesLiveForm, "fxrates.forexpros.com") };
-            foreach (var item in live)
+            f.Ui(() =>
             {
-                item.Item1.PerformClick();
-                Assert.True(item.Item2.Visible);
-                Assert.True(((ToolStripMenuItem)item.Item1).Checked);
-                Assert.Equal(item.Item3, ((renritia.Modules.ForecastModule.ViewModel.Addons.frmLiveContainer)item.Item2).Uri.Host);
-                item.Item1.PerformClick();
-                Assert.False(item.Item2.Visible);
-            }
+                ViewController.EconomicCalendarMenuItem.PerformClick();
+                Assert.True(ViewController.EconomicCalendarForm.Visible);
+                Assert.True(ViewController.EconomicCalendarToolStripButton.Checked);
+                Assert.False(ViewController.OnlineMenuItem.Checked);
+                Assert.Equal("ecal.forexpros.com", ViewController.EconomicCalendarForm.Uri.Host);
+                ViewController.EconomicCalendarToolStripButton.PerformClick();
+                Assert.False(ViewController.EconomicCalendarForm.Visible);
+
+                var live = new[] {
+                    Tuple.Create((ToolStripItem)ViewController.IndicesLiveMenuItem, (Form)ViewController.IndicesLiveForm, "indrates.forexpros.com"),
+                    Tuple.Create((ToolStripItem)ViewController.CommodityFuturesLiveToolStripMenuItem, (Form)ViewController.CommodityFuturesLiveForm, "comrates.forexpros.com"),
+                    Tuple.Create((ToolStripItem)ViewController.Notify_CurrencyExchangeRatesLiveMenuItem, (Form)ViewController.CurrencyExchangeRatesLiveForm, "fxrates.forexpros.com") };
+                foreach (var item in live)
+                {
+                    item.Item1.PerformClick();
+                    Assert.True(item.Item2.Visible);
+                    Assert.True(((ToolStripMenuItem)item.Item1).Checked);
+                    Assert.Equal(item.Item3, ((renritia.Modules.ForecastModule.ViewModel.Addons.frmLiveContainer)item.Item2).Uri.Host);
+                    item.Item1.PerformClick();
+                    Assert.False(item.Item2.Visible);
+                }
+            });
         }
 
         [Fact]
         public void SettingsPage_SavesAndReloads_AndTheTimeZoneGoesIntoTheCalendarUri()
         {
-            var page = ViewController.ForecastSettingsPage;
-            ComboBox zones = Get<ComboBox>(ViewController.ForecastSettingsPanel, "TimeZoneValue");
-            CheckBox calendarOnTop = Get<CheckBox>(ViewController.ForecastSettingsPanel, "cbxEconomicCalendar");
-            page.Manager.SetDefaultSettings();
-            int zone = dmTimeZoneInfo.getTimeZoneIndexList(17) == 3 ? 4 : 3;
-            zones.SelectedIndex = zone;
-            calendarOnTop.Checked = false;
-            page.Manager.SaveSettings();
+            f.Ui(() =>
+            {
+                var page = ViewController.ForecastSettingsPage;
+                ComboBox zones = Get<ComboBox>(ViewController.ForecastSettingsPanel, "TimeZoneValue");
+                CheckBox calendarOnTop = Get<CheckBox>(ViewController.ForecastSettingsPanel, "cbxEconomicCalendar");
+                page.Manager.SetDefaultSettings();
+                int zone = dmTimeZoneInfo.getTimeZoneIndexList(17) == 3 ? 4 : 3;
+                zones.SelectedIndex = zone;
+                calendarOnTop.Checked = false;
+                page.Manager.SaveSettings();
 
-            page.Manager.SetDefaultSettings();
-            page.Manager.LoadSettings();
-            Assert.Equal(zone, zones.SelectedIndex);
-            Assert.False(calendarOnTop.Checked);
+                page.Manager.SetDefaultSettings();
+                page.Manager.LoadSettings();
+                Assert.Equal(zone, zones.SelectedIndex);
+                Assert.False(calendarOnTop.Checked);
 
-            ViewController.EconomicCalendarForm.OnVisibleChange();
-            Assert.EndsWith("timezone_ID=" + dmTimeZoneInfo.TimeZones[zone].ID, ViewController.EconomicCalendarForm.Uri.ToString());
-            Assert.False(ViewController.EconomicCalendarForm.TopMost);
-            ViewController.EconomicCalendarForm.OnVisibleChange();
-            ForecastModuleController.ForecastSettings = mForecastSettings.getDefault();
+                ViewController.EconomicCalendarForm.OnVisibleChange();
+                Assert.EndsWith("timezone_ID=" + dmTimeZoneInfo.TimeZones[zone].ID, ViewController.EconomicCalendarForm.Uri.ToString());
+                Assert.False(ViewController.EconomicCalendarForm.TopMost);
+                ViewController.EconomicCalendarForm.OnVisibleChange();
+                ForecastModuleController.ForecastSettings = mForecastSettings.getDefault();
+            });
         }
 
         [Fact]
         public void SignedOut_PanelsClear()
         {
-            Get<NumericUpDown>(ViewController.ForecastForm, "FarecastHistoryLagValue").Value = 31;
-            Assert.NotEqual(0, Grid("ForecastGridView").Rows.Count);
-            Assert.NotEqual(0, Grid("ForecastHistoryGridView").Rows.Count);
-            f.Manager.Disconnect();
-            Assert.Equal(0, Grid("ForecastGridView").Rows.Count);
-            Assert.Equal(0, Grid("ForecastHistoryGridView").Rows.Count);
-            Assert.Equal("0", Get<TextBox>(ViewController.ForecastForm, "ForecastHistoryCountValue").Text);
+            f.Ui(() =>
+            {
+                Get<NumericUpDown>(ViewController.ForecastForm, "FarecastHistoryLagValue").Value = 31;
+                Assert.NotEqual(0, Grid("ForecastGridView").Rows.Count);
+                Assert.NotEqual(0, Grid("ForecastHistoryGridView").Rows.Count);
+                f.Manager.Disconnect();
+                Assert.Equal(0, Grid("ForecastGridView").Rows.Count);
+                Assert.Equal(0, Grid("ForecastHistoryGridView").Rows.Count);
+                Assert.Equal("0", Get<TextBox>(ViewController.ForecastForm, "ForecastHistoryCountValue").Text);
+            });
         }
     }
 }
