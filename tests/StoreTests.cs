@@ -142,6 +142,7 @@ namespace renritia.Tests
         static void AddSignal(int inInstrument, int inDuration, bool inSms)
         {
             var form = ViewController.SignalOrderItemForm;
+            form.Show();
             Get<ComboBox>(form, "InstrumentValue").SelectedIndex = inInstrument;
             Get<ComboBox>(form, "DurationValue").SelectedIndex = inDuration;
             Get<CheckBox>(form, "cbxSMSInforming").Checked = inSms;
@@ -151,6 +152,7 @@ namespace renritia.Tests
         static void AddProposal(int inPage)
         {
             var form = ViewController.ProposalOrderItemForm;
+            form.Show();
             dmProposalTabControl tabs = Get<dmProposalTabControl>(form, "ProposalTabControl");
             tabs.SelectTab(inPage);
             Get<RadioButton>(tabs, "Duration_6month").Checked = true;

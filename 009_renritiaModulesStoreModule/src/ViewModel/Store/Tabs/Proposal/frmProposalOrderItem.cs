@@ -13,8 +13,8 @@ namespace renritia.Modules.StoreModule.ViewModel.Store.Tabs.Proposal
 {
     /// <summary>
     /// Order dialog for one proposal (a bundle of experts): one page per proposal of the
-    /// catalogue, with its duration and SMS choice. Done raises the item; closing only hides the
-    /// dialog, so its choices are kept.
+    /// catalogue, with its duration and SMS choice. Done raises the item; the dialog is reused, so
+    /// its choices are kept.
     /// </summary>
     public class frmProposalOrderItem : Form
     {
@@ -62,13 +62,17 @@ namespace renritia.Modules.StoreModule.ViewModel.Store.Tabs.Proposal
         private void btnDone_Click(object sender, EventArgs e)
         {
             NotifyProposalOrderAdd();
-            Hide();
+            Close();
         }
 
         private void frmProposalOrderItem_FormClosing(object sender, FormClosingEventArgs e)
         {
-            e.Cancel = true;
-            Hide();
+            // As frmSignalOrderItem: kept for reuse; a modal close goes ahead, which only hides it.
+            if (!Modal)
+            {
+                e.Cancel = true;
+                Hide();
+            }
         }
         #endregion
 
@@ -93,7 +97,7 @@ namespace renritia.Modules.StoreModule.ViewModel.Store.Tabs.Proposal
             l_Buttons.Controls.Add(btnDone);
 
             Text = ViewController.GetResourceString("ProposalText");
-            ClientSize = new Size(560, 460);
+            ClientSize = new Size(920, 460);
             FormBorderStyle = FormBorderStyle.FixedSingle;
             StartPosition = FormStartPosition.CenterParent;
             MaximizeBox = false;

@@ -297,18 +297,22 @@ namespace renritia.Modules.StoreModule.ViewModel.Store.Tabs.Signal
 
         private void btnDone_Click(object sender, EventArgs e)
         {
-            // The event is raised with the current selections before the form is hidden.
+            // The event is raised with the current selections before the form is closed.
             OnAdd();
-            Hide();
+            Close();
         }
 
         private void frmSignalOrderItem_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Every close path, including the Cancel button and the Escape key, ends here. The
             // instance is hidden rather than disposed, so it can be shown again with its
-            // selections intact.
-            e.Cancel = true;
-            Hide();
+            // selections intact. A modal dialog is only hidden by its close, and under Mono only
+            // a close that goes ahead ends the dialog, so that close is kept.
+            if (!Modal)
+            {
+                e.Cancel = true;
+                Hide();
+            }
         }
 
         /// <summary>
