@@ -10,6 +10,9 @@ using renritia.Components.Trade;
 using renritia.Controllers;
 using Xunit;
 
+// The test classes drive WinForms on UI threads of their own; under Mono's one X11 driver they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace renritia.Tests
 {
     public class CoreTests
