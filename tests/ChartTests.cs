@@ -493,6 +493,7 @@ namespace renritia.Tests
                 d.Close();
             });
             f.Ui(() => Get<ToolStripMenuItem>(chart, "ChartContextMenu_Reports_TransactionsReport").PerformClick());
+            Assert.True(f.Ui(() => chart.Enabled));
 
             Assert.Equal(trades.Count + 1, rows);
             Assert.Equal(Math.Round(DataController.GetFinalProfit(trades), 2).ToString(), totals);
@@ -503,6 +504,53 @@ namespace renritia.Tests
             Assert.Contains("Total profit:", sheet.Last());
             Assert.True(Directory.Exists("reports"));
             Assert.Contains(f.Bugs, e => e is System.Drawing.Printing.InvalidPrinterException);
+        }
+
+        [Fact]
+        public void IntervalReport_UpdateFillsEachPeriodAndDoesNotOpenWithNoStrategySelected()
+        {
+            ChartControl chart = f.Open("EURUSD");
+            int expert = f.Ui(() => chart.Chart.SelectedStrategyList[0].Number);
+            List<string> periods = new List<string>();
+            f.Answer(d =>
+            {
+                Get<ComboBox>(d, "frequencyValue").SelectedIndex = (int)StatisticsFrequency.Weekly;
+                Get<Button>(d, "btnUpdate").PerformClick();
+                DateTime until = DateTime.Now.AddSeconds(30);
+                System.Windows.Forms.Timer filled = new System.Windows.Forms.Timer { Interval = 200 };
+                filled.Tick += (s, e) =>
+                {
+                    DataGridView table = Get<DataGridView>(d, "StatisticsTable");
+                    if (table.Rows.Count == 0 && DateTime.Now < until) return;
+                    filled.Stop();
+                    foreach (DataGridViewRow row in table.Rows)
+                        periods.Add(string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))));
+                    d.Close();
+                };
+                filled.Start();
+            });
+            f.Ui(() => Get<ToolStripMenuItem>(chart, "ChartContextMenu_Reports_IntervalReport").PerformClick());
+
+            Assert.True(f.Ui(() => chart.Enabled));
+            List<CandleData> candles = ChartModuleController.LoadChartData(chart.FinanceInstrument, TimeFrame.H4).CandleDataList;
+            List<Statistics> expected;
+            DataController.GetPeriodicallyStatistics(candles, expert, StatisticsFrequency.Weekly, f.Ui(() => chart.Chart.getStatistics()), out expected);
+            Assert.Equal(expected.Count, periods.Count);
+            Assert.True(expected.Count > 1);
+            Assert.Equal(expert.ToString(), periods[0].Split('|')[1]);
+            Assert.Equal(Math.Round(expected[0].Depo, 2).ToString(), periods[0].Split('|')[2]);
+            Assert.Equal(expected.Last().CueCount.ToString(), periods.Last().Split('|')[4]);
+
+            // no expert selected (the menu keeps the last one ticked, so the model is changed): the report does not open
+            List<Strategy> selected = f.Ui(() => chart.Chart.SelectedStrategyList);
+            selected.ForEach(s => s.IsSelected = false);
+            bool opened = false;
+            System.Windows.Forms.Timer guard = f.Answer(d => { opened = true; d.Close(); });
+            f.Ui(() => Get<ToolStripMenuItem>(chart, "ChartContextMenu_Reports_IntervalReport").PerformClick());
+            Thread.Sleep(500);
+            f.Ui(() => guard.Stop());
+            selected.ForEach(s => s.IsSelected = true);
+            Assert.False(opened);
         }
     }
 }

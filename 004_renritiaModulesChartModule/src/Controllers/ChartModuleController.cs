@@ -315,8 +315,16 @@ namespace renritia.Modules.ChartModule.Controllers
             // keeps Process.Start from opening a file that was never written.
             if (File.Exists(inFileName))
             {
-                // Open the text file with its associated application.
-                System.Diagnostics.Process.Start(inFileName);
+                // Open the text file with its associated application. A failed opener is reported,
+                // so print and preview still get the saved file.
+                try
+                {
+                    System.Diagnostics.Process.Start(inFileName);
+                }
+                catch (Exception exception)
+                {
+                    dmGlobalEventController.NotifyBugs(exception);
+                }
             }
         }
 

@@ -44,7 +44,7 @@ namespace renritia.Modules.ChartModule.ViewModel.Reports
         {
             get
             {
-                // With no frequency items the report falls back to daily rather than casting an
+                // With no frequency items the report falls back to weekly rather than casting an
                 // index from an empty list.
                 if (frequencyValue.Items.Count == 0)
                     return StatisticsFrequency.Weekly;
@@ -226,9 +226,14 @@ namespace renritia.Modules.ChartModule.ViewModel.Reports
 
         private void frmFrequencyReport_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing only hides the form, so the same instance can be filled again.
-            e.Cancel = true;
-            this.Hide();
+            // Closing only hides the form, so the same instance can be filled again. A modal
+            // close hides it too, and under Mono only a close that goes ahead ends the dialog
+            // and enables the main window again.
+            if (!Modal)
+            {
+                e.Cancel = true;
+                this.Hide();
+            }
         }
 
         private void btnUpdate_Click(object sender, EventArgs e)

@@ -97,9 +97,14 @@ namespace renritia.Modules.ChartModule.ViewModel.Reports
 
         private void frmGeneralReport_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing only hides the form, so the same instance can be filled again.
-            e.Cancel = true;
-            this.Hide();
+            // Closing only hides the form, so the same instance can be filled again. A modal
+            // close hides it too, and under Mono only a close that goes ahead ends the dialog
+            // and enables the main window again.
+            if (!Modal)
+            {
+                e.Cancel = true;
+                this.Hide();
+            }
         }
 
         private void ReportTable_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
