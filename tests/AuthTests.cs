@@ -1,19 +1,15 @@
 using System;
-using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting;
-using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
-using System.Runtime.Serialization.Formatters;
 using System.Threading;
 using System.Windows.Forms;
 using renritia.Components.Connection;
 using renritia.Components.Controls.Options;
 using renritia.Components.Regions;
 using renritia.Controllers;
-using renritia.Interfaces;
 using renritia.Modules.AuthModule.Controllers;
 using renritia.Modules.AuthModule.Model;
 using renritia.Modules.AuthModule.Model.Settings;
@@ -22,6 +18,7 @@ using renritia.Modules.AuthModule.ViewModel.Menu;
 using renritia.Modules.AuthModule.ViewModel.Settings;
 using renritia.Stubs.ForecastServer;
 using Xunit;
+using static renritia.Tests.Fixtures;
 
 namespace renritia.Tests
 {
@@ -32,8 +29,7 @@ namespace renritia.Tests
     /// </summary>
     public class AuthFixture : IDisposable
     {
-        const string Link = "tcp://127.0.0.1:50792/AuthTests";
-        public readonly string Folder = Path.Combine(Path.GetTempPath(), "renritia-auth-" + Guid.NewGuid().ToString("N"));
+        public readonly string Folder = Fixtures.CopySample("auth");
         public readonly CommunicationController Server;
         public readonly TcpChannel Channel;
         public readonly dmCommunicationManager Manager;
@@ -44,35 +40,12 @@ namespace renritia.Tests
 
         public AuthFixture()
         {
-            string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs", "ForecastServer", "sample");
-            foreach (string file in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(Folder, file.Substring(sample.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
             Server = new CommunicationController(Folder, TimeSpan.FromHours(1));
-            IDictionary props = new Hashtable { { "port", 50792 }, { "bindTo", "127.0.0.1" }, { "name", "AuthTests" } };
-            Channel = new TcpChannel(props, new BinaryClientFormatterSinkProvider(), new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full });
-            ChannelServices.RegisterChannel(Channel, false);
-            RemotingServices.Marshal(Server, "AuthTests", typeof(CommunicationController));
-            Manager = dmCommunicationManager.getController((ICommunicationController)Activator.GetObject(typeof(ICommunicationController), Link));
+            Channel = Program.Host(Server, 50792, "AuthTests");
+            Manager = Fixtures.ManagerAt(50792, "AuthTests");
             mSavedSettings = AuthModuleController.AuthSettings;
             AuthModuleController.AuthSettings = mAuthSettings.getDefault();
-
-            ManualResetEvent ready = new ManualResetEvent(false);
-            Thread ui = new Thread(() =>
-            {
-                mUi = new Control();
-                mUi.CreateControl();
-                new AuthModule().Initialize(Manager, Regions, new renritia.VisualStyles.Themes.standardMainWindowThemeCreator().CreateStandardTheme());
-                ready.Set();
-                Application.Run();
-            });
-            ui.IsBackground = true;
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ready.WaitOne();
+            mUi = Fixtures.StartUiThread(() => new AuthModule().Initialize(Manager, Regions, new renritia.VisualStyles.Themes.standardMainWindowThemeCreator().CreateStandardTheme()));
         }
 
         /// <summary>
@@ -124,16 +97,11 @@ namespace renritia.Tests
         public AuthTests(AuthFixture inFixture)
         {
             f = inFixture;
-            dmCommunicationManager.getController((ICommunicationController)Activator.GetObject(typeof(ICommunicationController), "tcp://127.0.0.1:50792/AuthTests"));
+            Fixtures.ManagerAt(50792, "AuthTests");
             f.Manager.Disconnect();
         }
 
         #region Helpers
-
-        static T Get<T>(object inObject, string inField)
-        {
-            return (T)inObject.GetType().GetField(inField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(inObject);
-        }
 
         static string Text(string inKey)
         {

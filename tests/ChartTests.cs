@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
+using static renritia.Tests.Fixtures;
 
 using renritia.Charts.View;
 using renritia.Components;
@@ -15,7 +16,6 @@ using renritia.Components.Regions;
 using renritia.Components.Trade;
 using renritia.Controllers;
 using renritia.Controls;
-using renritia.Interfaces;
 using renritia.Modules.ChartModule.Controllers;
 using renritia.Modules.ChartModule.Model.Report;
 using renritia.Modules.ChartModule.ViewModel.Addons;
@@ -37,7 +37,7 @@ namespace renritia.Tests
     {
         class Manager : dmCommunicationManager { }
 
-        public readonly string Folder = Path.Combine(Path.GetTempPath(), "renritia-chart-" + Guid.NewGuid().ToString("N"));
+        public readonly string Folder = Fixtures.CopySample("chart");
         public readonly CommunicationController Server;
         public readonly dmCommunicationManager CommunicationManager = new Manager();
         public ChartAggregatorControl Aggregator;
@@ -47,13 +47,6 @@ namespace renritia.Tests
 
         public ChartFixture()
         {
-            string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs", "ForecastServer", "sample");
-            foreach (string file in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(Folder, file.Substring(sample.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
             Server = new CommunicationController(Folder, TimeSpan.FromHours(1));
             typeof(dmCommunicationManager).GetProperty("CommunicationObject", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(CommunicationManager, Server);
             typeof(dmCommunicationManager).GetField("mCallback", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(CommunicationManager, new CommunicationCallbackClass());
@@ -61,12 +54,7 @@ namespace renritia.Tests
             DeleteFiles();
             dmGlobalEventController.BugsEvent += args => { lock (Bugs) Bugs.Add(args.Exception); };
 
-            ManualResetEvent ready = new ManualResetEvent(false);
-            Thread ui = new Thread(() => { mUi = new Control(); IntPtr h = mUi.Handle; ready.Set(); Application.Run(); });
-            ui.IsBackground = true;
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ready.WaitOne();
+            mUi = Fixtures.StartUiThread(null);
             Ui(() =>
             {
                 new ChartModule().Initialize(CommunicationManager, new RegionAggregator(), new standardMainWindowThemeCreator().CreateStandardTheme());
@@ -80,7 +68,7 @@ namespace renritia.Tests
         public void SignIn()
         {
             if (CommunicationManager.Status != renritia.Components.Connection.ConnectionStatus.Connected)
-                Assert.Equal(dmError.NoError, CommunicationManager.Connect(new mAuthEventArgs { Login = 100001, CryptHash = DataController.getCryptHashForPlainLogin("100001", "demo2026") }));
+                Assert.Equal(dmError.NoError, CommunicationManager.Connect(Fixtures.DemoAuth()));
         }
 
         /// <summary>History, chart settings and exported sheets the tests leave in the working folder.</summary>
@@ -93,16 +81,12 @@ namespace renritia.Tests
 
         public void Ui(Action inAction)
         {
-            Exception error = null;
-            mUi.Invoke((MethodInvoker)delegate { try { inAction(); } catch (Exception e) { error = e; } });
-            if (error != null) throw new Exception("on the UI thread", error);
+            Fixtures.OnUi(mUi, inAction);
         }
 
         public T Ui<T>(Func<T> inFunc)
         {
-            T result = default(T);
-            Ui(() => { result = inFunc(); });
-            return result;
+            return Fixtures.OnUi(mUi, inFunc);
         }
 
         /// <summary>
@@ -134,7 +118,7 @@ namespace renritia.Tests
         {
             Ui(() =>
             {
-                TreeView tree = ChartTests.Get<TreeView>(Aggregator, "treeView");
+                TreeView tree = Get<TreeView>(Aggregator, "treeView");
                 tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(n.Nodes.Cast<TreeNode>().SelectMany(c => c.Nodes.Cast<TreeNode>())))
                     .First(n => n.Text == inShortName);
                 // each test starts from a fresh chart of the instrument
@@ -150,9 +134,9 @@ namespace renritia.Tests
                 // narrowed the period to no candle, so the period is widened as a user would.
                 Ui(() =>
                 {
-                    ChartTests.Get<DateTimePicker>(chart, "fromValue").Value = new DateTime(1970, 1, 1);
-                    ChartTests.Get<DateTimePicker>(chart, "tillValue").Value = DateTime.Today.AddYears(2);
-                    ChartTests.Get<ToolStripMenuItem>(chart, "ChartContextMenu_TimeFrame_H4").PerformClick();
+                    Get<DateTimePicker>(chart, "fromValue").Value = new DateTime(1970, 1, 1);
+                    Get<DateTimePicker>(chart, "tillValue").Value = DateTime.Today.AddYears(2);
+                    Get<ToolStripMenuItem>(chart, "ChartContextMenu_TimeFrame_H4").PerformClick();
                 });
                 WaitLoaded();
             }
@@ -184,18 +168,6 @@ namespace renritia.Tests
         {
             f = inFixture;
             f.SignIn();
-        }
-
-        internal static T Get<T>(object inObject, string inName)
-        {
-            for (Type t = inObject.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo field = t.GetField(inName, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
-                if (field != null) return (T)field.GetValue(inObject);
-                PropertyInfo property = t.GetProperty(inName, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
-                if (property != null) return (T)property.GetValue(inObject);
-            }
-            throw new MissingMemberException(inObject.GetType().Name, inName);
         }
 
         internal static object Call(object inObject, string inMethod, params object[] inArgs)

@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static renritia.Tests.Fixtures;
 
 using feedReader.Components;
 using renritia.Components.Controls.Options;
@@ -67,12 +68,7 @@ namespace renritia.Tests
 			mServer.Start();
 			new Thread(Serve) { IsBackground = true }.Start();
 
-			ManualResetEvent ready = new ManualResetEvent(false);
-			Thread ui = new Thread(() => { mUi = new Control(); IntPtr h = mUi.Handle; ready.Set(); Application.Run(); });
-			ui.IsBackground = true;
-			ui.SetApartmentState(ApartmentState.STA);
-			ui.Start();
-			ready.WaitOne();
+			mUi = Fixtures.StartUiThread(null);
 
 			Ui(() =>
 			{
@@ -106,17 +102,12 @@ namespace renritia.Tests
 
 		public void Ui(Action inAction)
 		{
-			mUi.Invoke(inAction);
+			Fixtures.OnUi(mUi, inAction);
 		}
 
 		public T Ui<T>(Func<T> inFunc)
 		{
-			return (T)mUi.Invoke(inFunc);
-		}
-
-		public static T Find<T>(Control inParent, string inName) where T : Control
-		{
-			return (T)inParent.Controls.Find(inName, true)[0];
+			return Fixtures.OnUi(mUi, inFunc);
 		}
 
 		/// <summary>The news grid as the user sees it: date, feed, title per row.</summary>
@@ -270,9 +261,9 @@ namespace renritia.Tests
 
 			string[] details = fx.Ui(() =>
 			{
-				DataGridView grid = FeedFixture.Find<DataGridView>(fx.NewsForm, "NewsGridView");
+				DataGridView grid = Find<DataGridView>(fx.NewsForm, "NewsGridView");
 				grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[2].Value == "Newest news").Selected = true;
-				return new[] { FeedFixture.Find<TextBox>(fx.NewsForm, "newsDetailsTextValue").Text, FeedFixture.Find<LinkLabel>(fx.NewsForm, "urlValue").Text };
+				return new[] { Find<TextBox>(fx.NewsForm, "newsDetailsTextValue").Text, Find<LinkLabel>(fx.NewsForm, "urlValue").Text };
 			});
 			Assert.Equal(new[] { "Rates rise.More inside.", "http://127.0.0.1/new" }, details);
 		}
@@ -308,18 +299,18 @@ namespace renritia.Tests
 			Assert.True(fx.WaitForTitle("Doomed news", true));
 
 			frmFeedManage manage = ViewController.FeedManageForm;
-			Func<ListViewItem> listed = () => FeedFixture.Find<ListView>(manage, "FeedListView").Items.Cast<ListViewItem>().FirstOrDefault(i => i.SubItems[1].Text == source);
+			Func<ListViewItem> listed = () => Find<ListView>(manage, "FeedListView").Items.Cast<ListViewItem>().FirstOrDefault(i => i.SubItems[1].Text == source);
 			bool keptOnCancel = false, goneOnOk = false;
 			fx.Modal(manage, () =>
 			{
 				listed().Selected = true;
 				fx.AnswerNextMessageBox("Cancel");
-				FeedFixture.Find<Button>(manage, "btnDelete").PerformClick();
+				Find<Button>(manage, "btnDelete").PerformClick();
 				keptOnCancel = listed() != null;
 
 				listed().Selected = true;
 				fx.AnswerNextMessageBox("OK");
-				FeedFixture.Find<Button>(manage, "btnDelete").PerformClick();
+				Find<Button>(manage, "btnDelete").PerformClick();
 				goneOnOk = listed() == null;
 				manage.Close();
 			});
@@ -353,10 +344,10 @@ namespace renritia.Tests
 
 			fx.Ui(() =>
 			{
-				FeedFixture.Find<CheckBox>(ViewController.FeedSettingsPanel, "cbxCheckNews").Checked = false;
-				FeedFixture.Find<NumericUpDown>(ViewController.FeedSettingsPanel, "CheckNewsTimeValue").Value = 12;
-				FeedFixture.Find<MaskedTextBox>(ViewController.FeedSettingsPanel, "TimeFromValue").Text = "00:00:00";
-				FeedFixture.Find<MaskedTextBox>(ViewController.FeedSettingsPanel, "TimeTillValue").Text = "23:59:58";
+				Find<CheckBox>(ViewController.FeedSettingsPanel, "cbxCheckNews").Checked = false;
+				Find<NumericUpDown>(ViewController.FeedSettingsPanel, "CheckNewsTimeValue").Value = 12;
+				Find<MaskedTextBox>(ViewController.FeedSettingsPanel, "TimeFromValue").Text = "00:00:00";
+				Find<MaskedTextBox>(ViewController.FeedSettingsPanel, "TimeTillValue").Text = "23:59:58";
 				fx.SettingsPage.Manager.SaveSettings();
 			});
 			mFeedSettings saved = FeedModuleController.FeedSettings;

@@ -1,21 +1,18 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using renritia.Components.Connection;
 using renritia.Components.Regions;
 using renritia.Components.Time;
 using renritia.Controllers;
-using renritia.Interfaces;
 using renritia.Modules.ForecastModule.Controllers;
 using renritia.Modules.ForecastModule.Model;
 using renritia.Modules.ForecastModule.Model.Settings;
 using renritia.Stubs.ForecastServer;
-using renritia.Utilities;
 using renritia.VisualStyles.Themes;
 using Xunit;
+using static renritia.Tests.Fixtures;
 
 namespace renritia.Tests
 {
@@ -27,50 +24,30 @@ namespace renritia.Tests
     public class ForecastFixture : IDisposable
     {
         public const int Port = 50790;
-        public readonly string Folder = Path.Combine(Path.GetTempPath(), "renritia-forecast-" + Guid.NewGuid().ToString("N"));
+        public readonly string Folder = Fixtures.CopySample("forecast");
         public readonly CommunicationController Server;
         public readonly dmCommunicationManager Manager;
         Control mUi;
 
         public ForecastFixture()
         {
-            string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs", "ForecastServer", "sample");
-            foreach (string file in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(Folder, file.Substring(sample.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
             Server = new CommunicationController(Folder, TimeSpan.FromHours(1));
             Program.Host(Server, Port);
-            ICommunicationController proxy = (ICommunicationController)Activator.GetObject(typeof(ICommunicationController), "tcp://127.0.0.1:" + Port + "/" + Program.Uri);
-            Manager = dmCommunicationManager.getController(proxy);
+            Manager = Fixtures.ManagerAt(Port, Program.Uri);
             // the manager is one for the process: a session another test class left open is closed
             Manager.Disconnect();
-            ManualResetEvent ready = new ManualResetEvent(false);
-            Thread ui = new Thread(() =>
-            {
-                mUi = new Control();
-                mUi.CreateControl();
-                new ForecastModule().Initialize(Manager, new RegionAggregator(), new standardMainWindowThemeCreator().CreateStandardTheme());
-                ready.Set();
-                Application.Run();
-            });
-            ui.IsBackground = true;
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ready.WaitOne();
+            mUi = Fixtures.StartUiThread(() => new ForecastModule().Initialize(Manager, new RegionAggregator(), new standardMainWindowThemeCreator().CreateStandardTheme()));
         }
 
         public void Ui(Action inAction)
         {
-            mUi.Invoke(inAction);
+            Fixtures.OnUi(mUi, inAction);
         }
 
         public void SignIn()
         {
             if (Manager.Status != ConnectionStatus.Connected)
-                Assert.Equal(renritia.Components.dmError.NoError, Manager.Connect(new mAuthEventArgs { Login = 100001, CryptHash = DataController.getCryptHashForPlainLogin("100001", "demo2026") }));
+                Assert.Equal(renritia.Components.dmError.NoError, Manager.Connect(Fixtures.DemoAuth()));
         }
 
         public void Dispose()
@@ -89,11 +66,6 @@ namespace renritia.Tests
         {
             f = inFixture;
             f.SignIn();
-        }
-
-        static T Get<T>(object inObject, string inField)
-        {
-            return (T)inObject.GetType().GetField(inField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(inObject);
         }
 
         static DataGridView Grid(string inName) { return Get<DataGridView>(ViewController.ForecastForm, inName); }

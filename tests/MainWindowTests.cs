@@ -10,8 +10,8 @@ using renritia.dmWindows.Controllers;
 using renritia.dmWindows.Model.Settings;
 using renritia.dmWindows.ViewModel.Windows;
 using renritia.Modules.AuthModule.Model.Settings;
-using renritia.Utilities;
 using Xunit;
+using static renritia.Tests.Fixtures;
 
 namespace renritia.Tests
 {
@@ -26,23 +26,14 @@ namespace renritia.Tests
 
 		public MainWindowFixture()
 		{
-			ManualResetEvent ready = new ManualResetEvent(false);
-			Thread ui = new Thread(() =>
+			mUi = Fixtures.StartUiThread(() =>
 			{
-				mUi = new Control();
-				mUi.CreateControl();
 				ViewController.FinishRegionAggregatorRender();
 				Window = new dmMainWindow();
 				// A handle now, so connection events from other threads reach the title through Invoke.
 				IntPtr handle = Window.Handle;
 				Window.RenderModulesToView(AppController.ModuleCatalog);
-				ready.Set();
-				Application.Run();
 			});
-			ui.IsBackground = true;
-			ui.SetApartmentState(ApartmentState.STA);
-			ui.Start();
-			ready.WaitOne();
 		}
 
 		/// <summary>
@@ -50,13 +41,7 @@ namespace renritia.Tests
 		/// </summary>
 		public void Ui(Action inAction)
 		{
-			Exception error = null;
-			mUi.Invoke((MethodInvoker)delegate
-			{
-				try { inAction(); }
-				catch (Exception e) { error = e; }
-			});
-			if (error != null) throw new Exception("on the UI thread", error);
+			Fixtures.OnUi(mUi, inAction);
 		}
 	}
 
@@ -68,11 +53,6 @@ namespace renritia.Tests
 		public MainWindowTests(MainWindowFixture inFixture)
 		{
 			f = inFixture;
-		}
-
-		static T Get<T>(object inObject, string inField)
-		{
-			return (T)inObject.GetType().GetField(inField, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(inObject);
 		}
 
 		static void Click(Form inForm, string inButton)

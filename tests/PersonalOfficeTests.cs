@@ -1,14 +1,8 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Remoting;
-using System.Runtime.Remoting.Channels;
-using System.Runtime.Remoting.Channels.Tcp;
-using System.Runtime.Serialization.Formatters;
-using System.Threading;
 using System.Windows.Forms;
 using renritia.Components;
 using renritia.Components.Analytics;
@@ -16,7 +10,6 @@ using renritia.Components.Connection;
 using renritia.Components.Regions;
 using renritia.Components.User;
 using renritia.Controllers;
-using renritia.Interfaces;
 using renritia.Modules.PersonalOfficeModule.Controllers;
 using renritia.Modules.PersonalOfficeModule.Model;
 using renritia.Parameters;
@@ -24,6 +17,7 @@ using renritia.Stubs.ForecastServer;
 using renritia.Utilities;
 using renritia.VisualStyles.Themes;
 using Xunit;
+using static renritia.Tests.Fixtures;
 
 namespace renritia.Tests
 {
@@ -33,11 +27,11 @@ namespace renritia.Tests
     /// </summary>
     public class OfficeFixture : IDisposable
     {
-        public readonly string Folder = Path.Combine(Path.GetTempPath(), "renritia-office-" + Guid.NewGuid().ToString("N"));
+        public readonly string Folder = Fixtures.CopySample("office");
         public readonly CommunicationController Server;
         public readonly dmCommunicationManager Manager;
         public readonly RegionAggregator Regions = new RegionAggregator();
-        public readonly mAuthEventArgs Auth = new mAuthEventArgs { Login = 100001, CryptHash = DataController.getCryptHashForPlainLogin("100001", "demo2026") };
+        public readonly mAuthEventArgs Auth = Fixtures.DemoAuth();
         Control mUi;
         Exception mError;
 
@@ -48,26 +42,11 @@ namespace renritia.Tests
 
         protected OfficeFixture(int inPort, string inUri)
         {
-            string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs", "ForecastServer", "sample");
-            foreach (string file in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(Folder, file.Substring(sample.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
             Server = new CommunicationController(Folder, TimeSpan.FromHours(1));
-            IDictionary props = new Hashtable { { "port", inPort }, { "bindTo", "127.0.0.1" }, { "name", inUri } };
-            ChannelServices.RegisterChannel(new TcpChannel(props, new BinaryClientFormatterSinkProvider(), new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full }), false);
-            RemotingServices.Marshal(Server, inUri, typeof(CommunicationController));
-            Manager = dmCommunicationManager.getController((ICommunicationController)Activator.GetObject(typeof(ICommunicationController), "tcp://127.0.0.1:" + inPort + "/" + inUri));
+            Program.Host(Server, inPort, inUri);
+            Manager = Fixtures.ManagerAt(inPort, inUri);
             Manager.Disconnect();
-
-            ManualResetEvent ready = new ManualResetEvent(false);
-            Thread ui = new Thread(() => { mUi = new Control(); IntPtr h = mUi.Handle; ready.Set(); Application.Run(); });
-            ui.IsBackground = true;
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ready.WaitOne();
+            mUi = Fixtures.StartUiThread(null);
         }
 
         public void SignIn()
@@ -78,7 +57,7 @@ namespace renritia.Tests
 
         public void Ui(Action inAction)
         {
-            mUi.Invoke(inAction);
+            Fixtures.OnUi(mUi, inAction);
         }
 
         /// <summary>Runs the steps once the UI thread is idle again, e.g. inside a modal dialog it is about to open.</summary>
@@ -119,11 +98,6 @@ namespace renritia.Tests
             return () => text;
         }
 
-        public static T Find<T>(Control inParent, string inName) where T : Control
-        {
-            return (T)inParent.Controls.Find(inName, true)[0];
-        }
-
         public virtual void Dispose()
         {
             Manager.Disconnect();
@@ -159,7 +133,7 @@ namespace renritia.Tests
 
         static DataGridView Table(string inName)
         {
-            return OfficeFixture.Find<DataGridView>(ViewController.ServicesForm, inName);
+            return Find<DataGridView>(ViewController.ServicesForm, inName);
         }
 
         static string[] FinishDates(DataGridView inTable)
@@ -181,26 +155,26 @@ namespace renritia.Tests
             f.Modal(() => ViewController.PesonalDataMenuItem.PerformClick(), () =>
             {
                 Form form = ViewController.PersonalDataForm;
-                shownCity = OfficeFixture.Find<TextBox>(form, "CityValue").Text;
-                OfficeFixture.Find<TextBox>(form, "CityValue").Text = "Lviv";
-                OfficeFixture.Find<TextBox>(form, "EmailValue").Text = "not-an-email";
+                shownCity = Find<TextBox>(form, "CityValue").Text;
+                Find<TextBox>(form, "CityValue").Text = "Lviv";
+                Find<TextBox>(form, "EmailValue").Text = "not-an-email";
                 Func<string> box = f.NextMessageBox();
-                OfficeFixture.Find<Button>(form, "btnSave").PerformClick();
+                Find<Button>(form, "btnSave").PerformClick();
                 emailMessage = box();
-                OfficeFixture.Find<TextBox>(form, "EmailValue").Text = "new@example.org";
-                OfficeFixture.Find<TextBox>(form, "PhoneValue").Text = "call me";
+                Find<TextBox>(form, "EmailValue").Text = "new@example.org";
+                Find<TextBox>(form, "PhoneValue").Text = "call me";
                 box = f.NextMessageBox();
-                OfficeFixture.Find<Button>(form, "btnSave").PerformClick();
+                Find<Button>(form, "btnSave").PerformClick();
                 phoneMessage = box();
                 openAfterRefusals = form.Visible;
                 emailAfterRefusals = ServerData().Email;
-                OfficeFixture.Find<TextBox>(form, "PhoneValue").Text = "380441234568";
-                OfficeFixture.Find<Button>(form, "btnSave").PerformClick();
+                Find<TextBox>(form, "PhoneValue").Text = "380441234568";
+                Find<Button>(form, "btnSave").PerformClick();
                 closedAfterSave = !form.Visible;
             });
             f.Modal(() => ViewController.PesonalDataMenuItem.PerformClick(), () =>
             {
-                reopenedCity = OfficeFixture.Find<TextBox>(ViewController.PersonalDataForm, "CityValue").Text;
+                reopenedCity = Find<TextBox>(ViewController.PersonalDataForm, "CityValue").Text;
                 ViewController.PersonalDataForm.Close();
             });
 
@@ -248,11 +222,11 @@ namespace renritia.Tests
             {
                 f.Later(() =>
                 {
-                    DateTimePicker date = OfficeFixture.Find<DateTimePicker>(ViewController.DelaySubscriptionsForm, "DelayDateValue");
+                    DateTimePicker date = Find<DateTimePicker>(ViewController.DelaySubscriptionsForm, "DelayDateValue");
                     min = date.MinDate;
                     max = date.MaxDate;
                     date.Value = chosen = date.MinDate.AddDays(1);
-                    OfficeFixture.Find<Button>(ViewController.DelaySubscriptionsForm, "btnDone").PerformClick();
+                    Find<Button>(ViewController.DelaySubscriptionsForm, "btnDone").PerformClick();
                 });
                 ContextItem("ContextMenu_Suspend").PerformClick();
                 shown = FinishDates(Table("CurrentTable"));

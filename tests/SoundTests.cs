@@ -13,6 +13,7 @@ using renritia.Modules.SoundModule.Model.Settings;
 using renritia.Modules.SoundModule.ViewModel.Menu;
 using renritia.VisualStyles.Themes;
 using Xunit;
+using static renritia.Tests.Fixtures;
 
 namespace renritia.Tests
 {
@@ -125,8 +126,8 @@ namespace renritia.Tests
         {
             Save(true);
             dmOptionsTabControl.TabPage page = Item<dmOptionsTabControl.TabPage>(RegionType.OptionsControl);
-            CheckBox enabled = OfficeFixture.Find<CheckBox>(ViewController.SoundSettingsPanel, "cbxEnableSounds");
-            DataGridView table = OfficeFixture.Find<DataGridView>(ViewController.SoundSettingsPanel, "SoundTable");
+            CheckBox enabled = Find<CheckBox>(ViewController.SoundSettingsPanel, "cbxEnableSounds");
+            DataGridView table = Find<DataGridView>(ViewController.SoundSettingsPanel, "SoundTable");
             Func<string> connectFile = () => (string)table.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "Connected").Cells[1].Value;
 
             f.Ui(() =>

@@ -1,15 +1,9 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Remoting;
-using System.Runtime.Remoting.Channels;
-using System.Runtime.Remoting.Channels.Tcp;
 using System.Runtime.ExceptionServices;
-using System.Runtime.Serialization.Formatters;
-using System.Threading;
 using System.Windows.Forms;
 using renritia.Components;
 using renritia.Components.Connection;
@@ -18,13 +12,13 @@ using renritia.Components.Controls.Proposal;
 using renritia.Components.Order;
 using renritia.Components.Regions;
 using renritia.Controllers;
-using renritia.Interfaces;
 using renritia.Modules.StoreModule.Controllers;
 using renritia.Modules.StoreModule.Model;
 using renritia.Stubs.ForecastServer;
 using renritia.Utilities;
 using renritia.VisualStyles.Themes;
 using Xunit;
+using static renritia.Tests.Fixtures;
 using Timer = System.Windows.Forms.Timer;
 
 namespace renritia.Tests
@@ -36,33 +30,19 @@ namespace renritia.Tests
     /// </summary>
     public class StoreFixture : IDisposable
     {
-        public readonly string Folder = Path.Combine(Path.GetTempPath(), "renritia-store-" + Guid.NewGuid().ToString("N"));
+        public readonly string Folder = Fixtures.CopySample("store");
         public readonly CommunicationController Server;
         public readonly dmCommunicationManager Manager;
         public readonly RegionAggregator Regions = new RegionAggregator();
-        public readonly mAuthEventArgs Auth = new mAuthEventArgs { Login = 100001, CryptHash = DataController.getCryptHashForPlainLogin("100001", "demo2026") };
+        public readonly mAuthEventArgs Auth = Fixtures.DemoAuth();
         Control mUi;
 
         public StoreFixture()
         {
-            ManualResetEvent ready = new ManualResetEvent(false);
-            Thread ui = new Thread(() => { mUi = new Control(); IntPtr handle = mUi.Handle; ready.Set(); Application.Run(); }) { IsBackground = true };
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ready.WaitOne();
-
-            string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs", "ForecastServer", "sample");
-            foreach (string file in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(Folder, file.Substring(sample.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
+            mUi = Fixtures.StartUiThread(null);
             Server = new CommunicationController(Folder, TimeSpan.FromHours(1));
-            IDictionary props = new Hashtable { { "port", 50791 }, { "bindTo", "127.0.0.1" }, { "name", "StoreTests" } };
-            ChannelServices.RegisterChannel(new TcpChannel(props, new BinaryClientFormatterSinkProvider(), new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full }), false);
-            RemotingServices.Marshal(Server, "StoreTests", typeof(CommunicationController));
-            Manager = dmCommunicationManager.getController((ICommunicationController)Activator.GetObject(typeof(ICommunicationController), "tcp://127.0.0.1:50791/StoreTests"));
+            Program.Host(Server, 50791, "StoreTests");
+            Manager = Fixtures.ManagerAt(50791, "StoreTests");
             Ui(() => new StoreModule().Initialize(Manager, Regions, new standardMainWindowThemeCreator().CreateStandardTheme()));
         }
 
@@ -98,7 +78,7 @@ namespace renritia.Tests
 
         public void SignIn()
         {
-            dmCommunicationManager.getController((ICommunicationController)Activator.GetObject(typeof(ICommunicationController), "tcp://127.0.0.1:50791/StoreTests"));
+            Fixtures.ManagerAt(50791, "StoreTests");
             Assert.Equal(dmError.NoError, Manager.Connect(Auth));
         }
 
@@ -121,15 +101,6 @@ namespace renritia.Tests
         }
 
         #region Helpers
-        static T Get<T>(object inObject, string inField)
-        {
-            for (Type t = inObject.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo field = t.GetField(inField, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (field != null) return (T)field.GetValue(inObject);
-            }
-            throw new MissingFieldException(inField);
-        }
 
         /// <summary>
         /// A click as the user makes it, also on a control of a window that is not shown.

@@ -35,7 +35,7 @@ namespace renritia.Stubs.ForecastServer
         /// Publishes the server as the well-known Singleton on a TcpChannel bound to 127.0.0.1.
         /// Full type filtering lets clients pass their callback delegates for ForecastNotificationsEvent.
         /// </summary>
-        public static TcpChannel Host(CommunicationController inServer, int inPort)
+        public static TcpChannel Host(CommunicationController inServer, int inPort, string inUri = Uri)
         {
             IDictionary props = new Hashtable();
             props["port"] = inPort;
@@ -45,7 +45,7 @@ namespace renritia.Stubs.ForecastServer
             serverSink.TypeFilterLevel = TypeFilterLevel.Full;
             TcpChannel channel = new TcpChannel(props, new BinaryClientFormatterSinkProvider(), serverSink);
             ChannelServices.RegisterChannel(channel, false);
-            RemotingServices.Marshal(inServer, Uri, typeof(CommunicationController));
+            RemotingServices.Marshal(inServer, inUri, typeof(CommunicationController));
             return channel;
         }
     }
