@@ -120,13 +120,14 @@ namespace renritia.Tests
             Click(Get<Button>(form, "btnDone"));
         }
 
-        static void AddProposal(int inPage)
+        static void AddProposal(int inPage, bool inSms = false)
         {
             var form = ViewController.ProposalOrderItemForm;
             form.Show();
             dmProposalTabControl tabs = Get<dmProposalTabControl>(form, "ProposalTabControl");
             tabs.SelectTab(inPage);
             Get<RadioButton>(tabs, "Duration_6month").Checked = true;
+            Get<CheckBox>(tabs, "cbxSMSInforming").Checked = inSms;
             Click(Get<Button>(form, "btnDone"));
         }
 
@@ -227,10 +228,12 @@ namespace renritia.Tests
         {
             f.Ui(() =>
             {
-                AddProposal(0);
+                AddProposal(0, true);
 
                 proposalOrderItem item = (proposalOrderItem)ViewController.ProposalStoreTab.OrderItems.Single();
                 Assert.Equal(Duration.Month_6, item.Duration);
+                Assert.True(item.SmsInforming);
+                Assert.Equal(string.Format("Proposal: {0} SMS: True Experts: #{1}", item.Name, string.Join(", #", item.StrategyList)), item.Description);
                 Assert.Contains(DataController.SubscriptionObject.getAllProposals(), p => p.Name == item.Name);
                 Assert.Equal(DataController.SubscriptionObject.ComputeProposal(item), item.Sum);
                 Assert.Equal(item.Name, Get<DataGridView>(ViewController.ProposalStoreTab, "proposalOrderItemTable").Rows[0].Cells[0].Value);

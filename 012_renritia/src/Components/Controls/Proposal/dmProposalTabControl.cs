@@ -496,13 +496,14 @@ namespace renritia.Components.Controls.Proposal
         #region IProposalTabManager
 
         /// <summary>
-        /// Requires a selected tab. It stores duration, SMS flag and Sum into the selected proposal
-        /// itself, then returns a clone.
+        /// Requires a selected tab. It stores duration, SMS flag, description and Sum into the
+        /// selected proposal itself, then returns a clone.
         /// </summary>
         public proposalOrderItem getProposalOrderItem()
         {
             mSelectedTab.Proposal.Duration = Duration;
             mSelectedTab.Proposal.SmsInforming = SMSInforming;
+            mSelectedTab.Proposal.Description = mSelectedTab.Proposal.GetDescription();
             mSelectedTab.Proposal.Sum = DataController.SubscriptionObject.ComputeProposal(mSelectedTab.Proposal);
 
             return mSelectedTab.Proposal.Clone();
