@@ -5,35 +5,57 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using renritia.Components;
+using renritia.Components.Regions;
 using renritia.Controllers;
 using renritia.dmWindows.Controllers;
 using renritia.dmWindows.Model.Settings;
 using renritia.dmWindows.ViewModel.Windows;
 using renritia.Modules.AuthModule.Model.Settings;
+using Microsoft.Win32;
 using Xunit;
 using static renritia.Tests.Fixtures;
 
 namespace renritia.Tests
 {
 	/// <summary>
-	/// The shell's main window on a UI thread of its own, with the shell's own items and pages placed
-	/// by RenderModulesToView as the builder does after the modules. Settings go to bin/config.
+	/// The shell's main window on a UI thread of its own, with the shell's own items and pages and two
+	/// module tool strips placed by RenderModulesToView as the builder does after the modules. It
+	/// starts with the tray icon off and the trade terminal on (a script that touches Marker), then the
+	/// settings are set back to their defaults. Settings go to bin/config.
 	/// </summary>
 	public class MainWindowFixture
 	{
 		public dmMainWindow Window;
+		public bool IconShownAtStart, TerminalStartedAtStart;
+		public readonly string Marker = Path.Combine(Path.GetTempPath(), "renritia-terminal-" + Guid.NewGuid().ToString("N"));
 		Control mUi;
 
 		public MainWindowFixture()
 		{
+			File.WriteAllText(Marker + ".sh", "#!/bin/sh\ntouch " + Marker + "\n");
+			System.Diagnostics.Process.Start("chmod", "+x " + Marker + ".sh").WaitForExit();
+			WindowController.MainSettings = new mMainSettings { IsShowNotifyIcon = false };
+			WindowController.AddonsSettings = new mAddonsSettings { IsLaunchTradeTerminalOnStart = true, TradeTerminalPath = Marker + ".sh" };
 			mUi = Fixtures.StartUiThread(() =>
 			{
 				ViewController.FinishRegionAggregatorRender();
+				foreach (string name in new[] { "Connect", "Chart" })
+				{
+					ToolStrip strip = new ToolStrip { Dock = DockStyle.Top };
+					strip.Items.Add(name + " A");
+					strip.Items.Add(name + " B");
+					AppController.RegionAggregator.AddItem(new mRegion(RegionType.Tools, Guid.NewGuid(), strip, string.Empty));
+				}
 				Window = new dmMainWindow();
+				IconShownAtStart = Get<NotifyIcon>(Window, "notifyIcon1").Visible;
 				// A handle now, so connection events from other threads reach the title through Invoke.
 				IntPtr handle = Window.Handle;
 				Window.RenderModulesToView(AppController.ModuleCatalog);
+				WindowController.MainSettings = mMainSettings.getDefault();
 			});
+			WindowController.AddonsSettings = mAddonsSettings.getDefault();
+			for (int i = 0; i < 50 && !File.Exists(Marker); i++) Thread.Sleep(100);
+			TerminalStartedAtStart = File.Exists(Marker);
 		}
 
 		/// <summary>
@@ -136,6 +158,8 @@ namespace renritia.Tests
 		public void OptionsOkWritesEveryPageReopeningShowsThemAndDefaultRestoresThePanels()
 		{
 			mMainSettings shown = null, defaults = null;
+			NotifyIcon icon = Get<NotifyIcon>(f.Window, "notifyIcon1");
+			bool iconShownAfterOk = true;
 			f.Ui(() =>
 			{
 				ToolStripItemCollection service = Get<ToolStripMenuItem>(f.Window, "Menu_Service").DropDownItems;
@@ -144,11 +168,12 @@ namespace renritia.Tests
 				frmOptions options = WindowController.OptionsForm;
 				ShowDialog(options, () =>
 				{
-					ViewController.MainSettingsPanel.SetSettings(new mMainSettings { IsMinimizeOnClose = true, IsSeveralApplicationRun = true });
+					ViewController.MainSettingsPanel.SetSettings(new mMainSettings { IsLaunchOnWindowsStart = true, IsMinimizeOnClose = true, IsSeveralApplicationRun = true });
 					ViewController.LanguageSettingsPanel.SetSettings(new mLanguageSettings { Language = Language.Ukrainian });
 					ViewController.AddonsSettingsPanel.SetSettings(new mAddonsSettings { TradeTerminalPath = "terminal" });
 					Click(options, "btnOK");
 				});
+				iconShownAfterOk = icon.Visible;
 				ShowDialog(options, () =>
 				{
 					shown = ViewController.MainSettingsPanel.GetSettings();
@@ -163,7 +188,12 @@ namespace renritia.Tests
 			Assert.True(shown.IsMinimizeOnClose && shown.IsSeveralApplicationRun);
 			Assert.False(defaults.IsMinimizeOnClose || defaults.IsSeveralApplicationRun);
 			Assert.True(defaults.IsShowNotifyIcon);
-			WindowController.MainSettings = mMainSettings.getDefault();
+			Assert.False(iconShownAfterOk);
+			RegistryKey run = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
+			Assert.Equal("\"" + typeof(WindowController).Assembly.Location + "\"", run.GetValue("Light Terminal Desktop"));
+			f.Ui(() => WindowController.MainSettings = mMainSettings.getDefault());
+			Assert.True(icon.Visible);
+			Assert.Null(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run").GetValue("Light Terminal Desktop"));
 			WindowController.LanguageSettings = new mLanguageSettings { Language = Language.English };
 			WindowController.AddonsSettings = mAddonsSettings.getDefault();
 		}
@@ -182,6 +212,12 @@ namespace renritia.Tests
 				f.Window.Close();
 				Assert.False(f.Window.IsDisposed);
 				Assert.False(f.Window.Visible);
+			});
+			// Under Mono a recreated window is mapped on the screen while the form says it is hidden.
+			Thread.Sleep(1000);
+			f.Ui(() =>
+			{
+				Assert.False((bool)typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("IsVisible", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { f.Window.Handle }));
 				WindowController.MainSettings = mMainSettings.getDefault();
 			});
 		}
@@ -200,16 +236,53 @@ namespace renritia.Tests
 		[Fact]
 		public void TradeTerminalItemStartsTheProgramNamedInTheAddonsSettings()
 		{
-			string marker = Path.Combine(Path.GetTempPath(), "renritia-terminal-" + Guid.NewGuid().ToString("N"));
-			File.WriteAllText(marker + ".sh", "#!/bin/sh\ntouch " + marker + "\n");
-			System.Diagnostics.Process.Start("chmod", "+x " + marker + ".sh").WaitForExit();
-			WindowController.AddonsSettings = new mAddonsSettings { TradeTerminalPath = marker + ".sh" };
+			File.Delete(f.Marker);
+			WindowController.AddonsSettings = new mAddonsSettings { TradeTerminalPath = f.Marker + ".sh" };
 			ViewController.TradeTerminalMenuItem.ClickAction(EventArgs.Empty);
-			for (int i = 0; i < 50 && !File.Exists(marker); i++) Thread.Sleep(100);
+			for (int i = 0; i < 50 && !File.Exists(f.Marker); i++) Thread.Sleep(100);
 			WindowController.AddonsSettings = mAddonsSettings.getDefault();
-			Assert.True(File.Exists(marker));
-			File.Delete(marker);
-			File.Delete(marker + ".sh");
+			Assert.True(File.Exists(f.Marker));
+		}
+
+		[Fact]
+		public void AtStartTheTrayIconAndTheTradeTerminalFollowTheSettings()
+		{
+			Assert.False(f.IconShownAtStart);
+			Assert.True(f.TerminalStartedAtStart);
+		}
+
+		[Fact]
+		public void ModuleToolStripsStandSideBySideAndEachCanBeReached()
+		{
+			f.Ui(() => f.Window.Show());
+			// Mono's X11 driver reports the strips' first places late: they must not fall back onto each other.
+			Thread.Sleep(1500);
+			f.Ui(() =>
+			{
+				ToolStripPanel top = Get<ToolStripContainer>(f.Window, "toolStripContainer1").TopToolStripPanel;
+				Assert.Equal(3, top.Controls.Count);
+				foreach (Control strip in top.Controls)
+					Assert.Same(strip, top.GetChildAtPoint(new System.Drawing.Point(strip.Left + strip.Width / 2, strip.Top + strip.Height / 2)));
+			});
+		}
+
+		[Fact]
+		public void ForecastChangeShowsTheBalloonOnTheWindowsOwnThread()
+		{
+			AppController.CommunicationManager.NotifyForecastChanged();
+			Form balloon = null;
+			bool createdElsewhere = true;
+			for (int i = 0; i < 50 && balloon == null; i++)
+			{
+				Thread.Sleep(100);
+				f.Ui(() =>
+				{
+					balloon = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "BalloonWindow");
+					createdElsewhere = balloon != null && balloon.InvokeRequired;
+				});
+			}
+			Assert.NotNull(balloon);
+			Assert.False(createdElsewhere);
 		}
 
 		[Fact]

@@ -1,4 +1,5 @@
 using System;
+using Microsoft.Win32;
 using renritia.VisualStyles.Themes;
 using renritia.dmWindows.Model.Settings;
 using renritia.dmWindows.ViewModel.Windows;
@@ -6,6 +7,7 @@ using renritia.Components;
 using renritia.Components.Settings;
 using renritia.Controllers;
 using renritia.Modules.AuthModule.Model.Settings;
+using renritia.dmWindows.Properties;
 
 namespace renritia.dmWindows.Controllers
 {
@@ -104,8 +106,14 @@ namespace renritia.dmWindows.Controllers
 
 		#region Settings
 		/// <summary>
+		/// Raised after the main settings are written, so the main window applies them.
+		/// </summary>
+		public static event EventHandler MainSettingsChangedEvent;
+
+		/// <summary>
 		/// Each get reads the file again and returns a new object. Changing that object does
-		/// nothing until it is assigned back through the setter, which writes the file.
+		/// nothing until it is assigned back through the setter, which writes the file and the
+		/// start-with-Windows entry.
 		/// </summary>
 		public static mMainSettings MainSettings 
 		{
@@ -121,6 +129,36 @@ namespace renritia.dmWindows.Controllers
 					mMainSettingsFile,
 					mSettings.Extension
 				);
+				SetLaunchOnWindowsStart(value.IsLaunchOnWindowsStart);
+				if (MainSettingsChangedEvent != null)
+				{
+					MainSettingsChangedEvent(null, EventArgs.Empty);
+				}
+			}
+		}
+		/// <summary>
+		/// Adds the client to the current user's Run key, or removes it. Under Mono that registry
+		/// is kept in files in the user's profile.
+		/// </summary>
+		static void SetLaunchOnWindowsStart(bool inLaunch)
+		{
+			try
+			{
+				using (RegistryKey run = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run"))
+				{
+					if (inLaunch)
+					{
+						run.SetValue(Resources.ProgramName, "\"" + typeof(WindowController).Assembly.Location + "\"");
+					}
+					else
+					{
+						run.DeleteValue(Resources.ProgramName, false);
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				dmGlobalEventController.NotifyBugs(ex);
 			}
 		}
 		public static mLanguageSettings LanguageSettings 

@@ -56,6 +56,21 @@ namespace renritia.dmWindows.ViewModel.Windows
 			// The argument only decides whether the login is shown; the status text itself is
 			// always read from CommunicationManager.Status.
 			this.UpdateExplorerNameSafe(default(ConnectionStatus));
+
+			// The tray icon follows the main settings at start and each time they are saved.
+			this.ShowNotifyIcon();
+			WindowController.MainSettingsChangedEvent += delegate { this.ShowNotifyIcon(); };
+
+			// At start the trade terminal is launched through the same opener as its menu item.
+			if (WindowController.AddonsSettings.IsLaunchTradeTerminalOnStart)
+			{
+				ViewController.TradeTerminalMenuItem.ClickAction(EventArgs.Empty);
+			}
+		}
+
+		private void ShowNotifyIcon()
+		{
+			this.notifyIcon1.Visible = WindowController.MainSettings.IsShowNotifyIcon;
 		}
 
 		void showBallonToolTip()
@@ -134,8 +149,10 @@ namespace renritia.dmWindows.ViewModel.Windows
 		public void OnClose()
 		{
 			// Disconnects before disposing so the connection is closed while the window still
-			// exists.
+			// exists. The tray icon is hidden first, as on a real close: under Mono a tray icon
+			// left to the finalizer keeps the process from ending.
 			AppController.CommunicationManager.Disconnect(); 
+			notifyIcon1.Visible = false;
 			this.Dispose();
 		}
 
@@ -228,6 +245,9 @@ namespace renritia.dmWindows.ViewModel.Windows
 							this.MainToolStrip.Items.Add((ToolStripItem)mregion.ModuleControl);
 							break;
 						case RegionType.Tools:
+							// Placed after the last strip, so the strips stand side by side.
+							Control last = this.toolStripContainer1.TopToolStripPanel.Controls[this.toolStripContainer1.TopToolStripPanel.Controls.Count - 1];
+							((ToolStrip)mregion.ModuleControl).Location = new System.Drawing.Point(last.Left + last.PreferredSize.Width, last.Top);
 							this.toolStripContainer1.TopToolStripPanel.Controls.Add((ToolStrip)mregion.ModuleControl);
 							break;
 						case RegionType.OptionsControl:
@@ -303,10 +323,7 @@ namespace renritia.dmWindows.ViewModel.Windows
 		{
 			Boolean visible = this.Visible;
 
-			// The taskbar button follows visibility, so a hidden window is reachable only through
-			// the tray icon.
-			this.ShowInTaskbar = visible;
-
+			// A hidden window has no taskbar button, so it is reachable only through the tray icon.
 			if (visible)
 			{
 				// Closing to the tray sets Minimized, so showing the window again has to restore
@@ -409,7 +426,16 @@ namespace renritia.dmWindows.ViewModel.Windows
 		
 		void CommunicationManager_ForecastChangedEvent(object sender, EventArgs e)
 		{
-			ThreadSafeWrapper.Wrap(showBallonToolTip);
+			// Raised on the remoting callback or the connection checker thread: as the title, the
+			// balloon is shown on the window's own thread.
+			if (this.InvokeRequired)
+			{
+				this.BeginInvoke(new EventHandler<EventArgs>(this.CommunicationManager_ForecastChangedEvent), sender, e);
+			}
+			else
+			{
+				ThreadSafeWrapper.Wrap(showBallonToolTip);
+			}
 		}
 
 		#endregion
