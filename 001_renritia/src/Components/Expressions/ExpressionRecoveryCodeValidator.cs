@@ -6,8 +6,8 @@ namespace renritia.Components.Expressions
     {
         public override bool IsValid(string inText)
         {
-            // Unanchored: any single letter or digit anywhere is enough to pass.
-            string pattern = @"[a-z0-9]{1,20}";
+            // Anchored: the whole code must consist of letters or digits only.
+            string pattern = @"^[a-z0-9]{1,20}\z";
 
             Match match = Regex.Match(
                 inText,
