@@ -6,9 +6,9 @@ namespace renritia.Components.Expressions
     {
         public override bool IsValid(string inText)
         {
-            // Unanchored: any run of 6 or more digits passes; longer runs still match their first
-            // 32 digits.
-            const string kPattern = @"[0-9]{6,32}";
+            // Anchored: the whole text, spaces around it aside, must be between 6 and 32 digits;
+            // the callers trim the text before they parse it.
+            const string kPattern = @"^\s*[0-9]{6,32}\s*\z";
 
             var match = Regex.Match(
                 inText,
