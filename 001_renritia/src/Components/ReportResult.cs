@@ -105,7 +105,7 @@ namespace renritia.Components
                 }
             }
             catch ( Exception)
-            { }
+            { throw; }
         }      
 
         /// <summary>
@@ -118,9 +118,9 @@ namespace renritia.Components
 
         public bool IsClosed
         {
-            // Closed is marked by double.MinValue, not 0; the constructor sets ClosePrice to 0, so
-            // a new result already counts as closed.
-            get { return ( ClosePrice != double.MinValue ); }            
+            // Open is marked by a ClosePrice of 0, as set by the constructor; any other value
+            // counts as closed.
+            get { return ( ClosePrice != 0.0 ); }            
         }   
 
         public int ExpertNumber { get; set; }
