@@ -35,12 +35,12 @@ namespace renritia.Components.Store
 
         public override object Load(Type inObjectType, string inLoadPath)
         {
-            // If deserializing fails, the caller gets a plain object rather than null or an
-            // instance of the requested type.
-            object temp = new object();
+            // If deserializing fails, the caller gets null rather than an instance of the
+            // requested type.
+            object temp = null;
             try
             {
-                // Null here means only that the file does not exist.
+                // Null here means that the file does not exist.
                 if(!File.Exists(inLoadPath))
                     return null;
 
