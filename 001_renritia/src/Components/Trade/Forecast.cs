@@ -6,7 +6,7 @@ namespace renritia.Components.Trade
     /// One strategy's signal on a candle.
     /// </summary>
     [Serializable]
-    public class Forecast : IEquatable<object>
+    public class Forecast : IEquatable<Forecast>
     {
         #region Constructors
 
@@ -64,6 +64,11 @@ namespace renritia.Components.Trade
                 return true;
             else
                 return false;
+        }
+
+        public override int GetHashCode()
+        {
+            return Strategy.GetHashCode() ^ Cue.GetHashCode();
         }
 
         #endregion
