@@ -111,8 +111,8 @@ namespace renritia.Components.User
         {
             try
             {
-                String savepath = Directory.GetCurrentDirectory() + "\\" + inAccountFolder + "\\" +
-                                    inAccountConfigFileName + "." +mParameters.UserSavePassExtension;
+                String savepath = Directory.GetCurrentDirectory() + "\\" + inAccountFolder + "\\" + Login + "\\" +
+                                    inAccountConfigFolder + "\\" + inAccountConfigFileName + "." +mParameters.UserSavePassExtension;
 
                 CreateConfigDirectory(inAccountFolder, inAccountConfigFolder);
 
