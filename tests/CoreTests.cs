@@ -54,6 +54,23 @@ namespace renritia.Tests
             DataController.GetProfitCurve(Candles(l_Strategy.Number, ForecastType.Sell, 100, 101, 102, 103), l_Strategy.Number, l_FI, l_Stat,
                 out l_Curve, out l_Reports);
             Assert.True(l_Curve[3] < l_Curve[0]);
+
+            // A candle with no cue for the strategy counts as Stop: the position closes and the replay goes on.
+            List<CandleData> l_Gap = Candles(l_Strategy.Number, ForecastType.Buy, 100, 101, 102, 103);
+            l_Gap[1].ForecastList.Clear();
+            DataController.GetProfitCurve(l_Gap, l_Strategy.Number, l_FI, l_Stat, out l_Curve, out l_Reports);
+            Assert.Equal(4, l_Curve.Count);
+            Assert.Equal(102, l_Reports[0].ClosePrice);
+
+            // A cue on the very first candle is in the market from there on.
+            Assert.Equal(1.0, DataController.GetInMarket(Candles(l_Strategy.Number, ForecastType.Buy, 100, 101, 102, 103), l_Strategy.Number));
+        }
+
+        [Fact]
+        public void NextPointOnADayOffMovesToTheNextSessionsOpening()
+        {
+            // Saturday noon on the Monday-to-Friday 10:30-17:30 schedule.
+            Assert.Equal(new DateTime(2026, 1, 12, 10, 30, 0), DataController.ProcessDateTimeByExchange(new DateTime(2026, 1, 10, 12, 0, 0), renritia.Components.Trade.Exchange.Exchange.UX));
         }
 
         [Fact]

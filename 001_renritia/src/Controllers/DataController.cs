@@ -346,9 +346,8 @@ namespace renritia.Controllers
 
                     // Each candle's own forecast is traded on the next candle: the cue is read
                     // from the previous candle and applied from the current open. If the previous
-                    // candle has no forecast for this strategy, Find returns null, the .Cue access
-                    // throws, and the catch ends the whole replay with a partial curve.
-                    ForecastType currentForecast = cdPrevious.ForecastList.Find(delegate(Forecast fcItem) { return (fcItem.Strategy == inStrategyNumber); }).Cue;
+                    // candle has no forecast for this strategy, the cue is taken as Stop.
+                    ForecastType currentForecast = cdPrevious.ForecastList.Find(delegate(Forecast fcItem) { return (fcItem.Strategy == inStrategyNumber); })?.Cue ?? ForecastType.Stop;
 
                     // Daily costs are booked only on the first candle of a new day or on the last
                     // candle. Margin interest is charged first, then the brokerage collected
@@ -691,9 +690,9 @@ namespace renritia.Controllers
             ref double outCurrDayBrokerage, ref double outLastBrokerage, ref double outCurrOvernightBrokerage)
         {
             ReportResult lastReportResult = null;
-            // This looks for the most recent order that IsClosed reports as closed, and closes it
+            // This looks for the most recent order that IsClosed reports as open, and closes it
             // against the offer only when the offer's direction differs.
-            if ((lastReportResult = outReportList.FindLast(item => item.IsClosed)) != null)
+            if ((lastReportResult = outReportList.FindLast(item => !item.IsClosed)) != null)
             {
                 if (lastReportResult.Forecast != inOffer.GetForecastType())
                 {
@@ -772,14 +771,12 @@ namespace renritia.Controllers
                     _StrategyOrdinalNumber = inCandleList[0].ForecastList.IndexOf(f);
                     if (_StrategyOrdinalNumber != -1)
                     {
-                        // FindIndex returns -1 when there is no signal. FirstCurrencyDay > 0 then
-                        // also rejects a signal on the very first candle, and either case returns
-                        // 0.
+                        // FindIndex returns -1 when there is no signal, and then 0 is returned.
                         int FirstCurrencyDay = inCandleList.FindIndex(item => item.ForecastList[_StrategyOrdinalNumber].Cue != ForecastType.Stop);
                         // The last candle is left out of the span. Example: 10 candles, first
                         // signal at index 2: 7 candles from index 2 to 8 are counted.
                         int CurrencyDaysCount = inCandleList.Count - FirstCurrencyDay - 1;
-                        if (FirstCurrencyDay > 0 && CurrencyDaysCount > 0)
+                        if (FirstCurrencyDay >= 0 && CurrencyDaysCount > 0)
                         {
                             List<CandleData> subList = inCandleList.GetRange(FirstCurrencyDay, CurrencyDaysCount);
                             int SignalDaysCount = subList.FindAll(item => item.ForecastList[_StrategyOrdinalNumber].Cue != ForecastType.Stop).Count;
@@ -993,6 +990,11 @@ namespace renritia.Controllers
         public static DateTime ProcessDateTimeByExchange(DateTime time, Exchange exchange)
         {
             if (exchange == null) { return time; }
+            // A time on a day off moves to the start of the next day until a working day is reached.
+            while (exchange.Schedule.WorkDays.Count > 0 && !exchange.Schedule.WorkDays.Exists(w => time.DayOfWeek.Equals(w.DayOfWeek)))
+            {
+                time = time.Date.AddDays(1);
+            }
             foreach (WorkDay item in exchange.Schedule.WorkDays)
             {
                 if (time.DayOfWeek.Equals(item.DayOfWeek))
