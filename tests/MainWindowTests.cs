@@ -126,6 +126,8 @@ namespace renritia.Tests
 		{
 			f.Ui(() =>
 			{
+				// No server listens on this port: the sign-in fails and leaves the manager Unavailable.
+				Fixtures.ManagerAt(50799, "MainWindowTests").Connect(Fixtures.DemoAuth());
 				AppController.CommunicationManager.Standby();
 				Assert.Equal("Light Terminal Desktop [Standby]", f.Window.Text);
 				AppController.CommunicationManager.Disconnect();

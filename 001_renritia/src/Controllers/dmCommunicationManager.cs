@@ -286,7 +286,7 @@ namespace renritia.Controllers
         {
             lock (locker)
             {
-                Status = ConnectionStatus.Standby;
+                if (Status != ConnectionStatus.Disconnected) Status = ConnectionStatus.Standby;
                 UpdateLastQuery();
             }
         }
