@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using renritia.Controllers;
 using renritia.Components.Trade;
@@ -17,6 +18,36 @@ namespace renritia.Serialiazer
         {
             mPath = inPath;
             mFormatter = new BinaryFormatter();
+            mFormatter.Binder = new QuotesBinder();
+        }
+
+        private sealed class QuotesBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type t = Type.GetType(typeName + ", " + assemblyName, false);
+                if (t == null || !IsAllowed(t))
+                    throw new SerializationException("Unexpected type in quotes file: " + typeName);
+                return t;
+            }
+
+            private static bool IsAllowed(Type t)
+            {
+                if (t.IsArray)
+                    return IsAllowed(t.GetElementType());
+                if (t.IsGenericType)
+                {
+                    Type def = t.GetGenericTypeDefinition();
+                    if (def != typeof(List<>) && def != typeof(Nullable<>))
+                        return false;
+                    foreach (Type arg in t.GetGenericArguments())
+                        if (!IsAllowed(arg))
+                            return false;
+                    return true;
+                }
+                return t.Assembly == typeof(CandleData).Assembly || t.IsPrimitive || t.IsEnum
+                    || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime) || t == typeof(TimeSpan);
+            }
         }
 
         #region IDataSerialiazable Members
