@@ -49,8 +49,8 @@ namespace renritia.Controllers
                         Type[] interfaces = type.GetInterfaces();
                         foreach (Type ifacetype in interfaces)
                         {
-                            // Abstract classes that implement IModule also match here.
-                            if (ifacetype.Equals(typeof(IModule)))
+                            // Abstract classes and interfaces that implement IModule are skipped.
+                            if (!type.IsAbstract && ifacetype.Equals(typeof(IModule)))
                             {
                                 retPlugInList.Add(type);
                                 break;
