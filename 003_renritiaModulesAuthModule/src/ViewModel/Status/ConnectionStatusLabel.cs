@@ -89,14 +89,26 @@ namespace renritia.Modules.AuthModule.ViewModel.Status
         void OnConnectionStatusChanged()
         {
             // The image is updated before the text; both are marshalled to the UI thread.
-            ThreadSafeWrapper.Wrap(UpdateImage);
-            ThreadSafeWrapper.Wrap(UpdateText);
+            OnUiThread(UpdateImage);
+            OnUiThread(UpdateText);
         }
 
         void OnLastQueryChanged()
         {
-            // Unlike the status path, this runs on whatever thread raised the event.
-            UpdateText();
+            // Like the status path, the text update is marshalled to the UI thread.
+            OnUiThread(UpdateText);
+        }
+
+        /// <summary>
+        /// The manager raises its events on any thread: the update runs on the thread of the strip
+        /// that holds the label.
+        /// </summary>
+        private void OnUiThread(ThreadSafeWrapperDelegate inUpdate)
+        {
+            if (Owner != null && Owner.InvokeRequired)
+                Owner.BeginInvoke(inUpdate);
+            else
+                ThreadSafeWrapper.Wrap(inUpdate);
         }
         #endregion
 
