@@ -165,6 +165,7 @@ namespace renritia.Modules.ChartModule.Controllers
                     // freshly loaded device is still returned, just not cached.
                     csdDict.Add(generateCSDKey(fi, tf), result);
                 }
+                result = result.Clone(); //Map do not distribute its own data!!!
             }
             catch (Exception e)
             {
@@ -447,6 +448,18 @@ namespace renritia.Modules.ChartModule.Controllers
 
                 //подключаем событие обработки печатаемой страницы
                 pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
+
+                // Each printing pass reads the report from its start and closes the file when done.
+                pd.BeginPrint += delegate
+                {
+                    if (PrintStreamReader != null) PrintStreamReader.Dispose();
+                    PrintStreamReader = new StreamReader(inFileName);
+                };
+                pd.EndPrint += delegate
+                {
+                    if (PrintStreamReader != null) PrintStreamReader.Dispose();
+                    PrintStreamReader = null;
+                };
             }
             catch (Exception e)
             {
