@@ -161,15 +161,16 @@ namespace renritia.Modules.ChartModule.Controllers
 
         /// <summary>
         /// Appends the received candles to the stored set for this instrument and time frame.
-        /// Candles that are already stored are not removed or merged, so a repeated fetch adds the
-        /// same candles again.
+        /// Received candles whose date is already stored are skipped, so a repeated fetch does not
+        /// add the same candles again.
         /// </summary>
         private static void OnGotChartData(FinanceInstrument inFI, TimeFrame inTF, List<CandleData> inCandleDataList)
         {
             try
             {
                 var cdsd = ChartModuleController.LoadChartData(inFI, inTF);
-                cdsd.CandleDataList.AddRange(inCandleDataList);
+                cdsd.CandleDataList.AddRange(
+                    inCandleDataList.FindAll(nc => !cdsd.CandleDataList.Exists(c => c.Date == nc.Date)));
                 // Saves when new candles arrived. When none arrived and the stored set was also
                 // empty, it still saves, so an empty store is created; a non-empty store with no
                 // new candles is left untouched.
