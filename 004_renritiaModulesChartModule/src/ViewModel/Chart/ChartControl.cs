@@ -1248,7 +1248,14 @@ namespace renritia.Modules.ChartModule.ViewModel.Chart
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
 
-            DrawGotCandles(ChartModuleController.pullCSD(FinanceInstrument, TimeFrame));
+            if (e.Error != null)
+            {
+                dmGlobalEventController.NotifyBugs(e.Error);
+            }
+            else
+            {
+                DrawGotCandles(ChartModuleController.pullCSD(FinanceInstrument, TimeFrame));
+            }
             ViewController.LoadingForm.Hide();
         }
 
