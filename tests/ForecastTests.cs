@@ -221,6 +221,8 @@ namespace renritia.Tests
                 int zone = dmTimeZoneInfo.getTimeZoneIndexList(17) == 3 ? 4 : 3;
                 zones.SelectedIndex = zone;
                 calendarOnTop.Checked = false;
+                // An incomplete time keeps the last one set.
+                Get<MaskedTextBox>(ViewController.ForecastSettingsPanel, "TimeFromValue").Text = "1";
                 page.Manager.SaveSettings();
 
                 page.Manager.SetDefaultSettings();

@@ -74,18 +74,25 @@ namespace renritia.Modules.ForecastModule.ViewModel.Settings
 		/// </summary>
 		private TimeSpan PingFrom
 		{
-			// TimeSpan.Parse throws when the masked text is incomplete or not a valid time.
-			get { return TimeSpan.Parse(TimeFromValue.Text); }
+			// When the masked text is incomplete or not a valid time, the last value set is returned.
+			get { return ParseTime(TimeFromValue.Text, pingFrom); }
 			// TimeSpan.ToString writes "hh:mm:ss", e.g. 09:30:00.
-			set { TimeFromValue.Text = value.ToString(); }
+			set { pingFrom = value; TimeFromValue.Text = value.ToString(); }
+		}
+		private TimeSpan pingFrom;
+		private TimeSpan pingTill;
+		private static TimeSpan ParseTime(string text, TimeSpan fallback)
+		{
+			TimeSpan result;
+			return TimeSpan.TryParse(text, out result) ? result : fallback;
 		}
 		/// <summary>
 		/// Возвразает или задает время окончания проверки доступности сервера с индексами.
 		/// </summary>
 		private TimeSpan PingTill
 		{
-			get { return TimeSpan.Parse(TimeTillValue.Text); }
-			set { TimeTillValue.Text = value.ToString(); }
+			get { return ParseTime(TimeTillValue.Text, pingTill); }
+			set { pingTill = value; TimeTillValue.Text = value.ToString(); }
 		}
 
 		/// <summary>
