@@ -70,10 +70,9 @@ namespace renritia.Modules.SoundModule.Model.Sounds {
             try {
                 if (SoundModuleController.SoundSettings.IsSoundsEnabled) {
                     SoundPlayer sp = new SoundPlayer();
-                    // The path is resolved against the current working directory, not the
-                    // executable's folder, so cues only play when the process runs from the
-                    // install folder.
-                    sp.SoundLocation = Path.Combine(Directory.GetCurrentDirectory(), inSound.SourceFile);
+                    // The path is resolved against the application's base folder, so cues play
+                    // whatever the current working directory is.
+                    sp.SoundLocation = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, inSound.SourceFile);
                     // A missing file is skipped silently; Play is asynchronous and does not block
                     // the caller.
                     if (File.Exists(sp.SoundLocation)) sp.Play();
