@@ -146,6 +146,17 @@ namespace renritia.Tests
 
             Save(true, new dmSound(dmSoundEvent.Connected, "sounds/other.wav"));
             Assert.Equal(Path.Combine("sounds", "disconnect.wav"), SoundModuleController.GetSoundByEvent(dmSoundEvent.Disconnected).SourceFile);
+
+            // A cleared file cell keeps the rows after it.
+            Save(true);
+            f.Ui(() =>
+            {
+                page.Manager.LoadSettings();
+                table.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "Connected").Cells[1].Value = null;
+                table.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "Disconnected").Cells[1].Value = "sounds/other.wav";
+                page.Manager.SaveSettings();
+            });
+            Assert.Equal("sounds/other.wav", SoundModuleController.GetSoundByEvent(dmSoundEvent.Disconnected).SourceFile);
         }
     }
 }

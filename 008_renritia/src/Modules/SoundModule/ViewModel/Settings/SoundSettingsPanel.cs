@@ -82,7 +82,7 @@ namespace renritia.Modules.SoundModule.ViewModel.Settings
                     // Rows whose event text matches no sound are dropped.
                     if (sound != null)
                     {
-                        sound.SourceFile = row.Cells[1].Value.ToString();
+                        sound.SourceFile = row.Cells[1].Value == null ? null : row.Cells[1].Value.ToString();
                         result.Add(sound);
                     }
                 }
