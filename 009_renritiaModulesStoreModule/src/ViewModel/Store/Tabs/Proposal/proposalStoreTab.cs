@@ -65,9 +65,9 @@ namespace renritia.Modules.StoreModule.ViewModel.Store.Tabs.Proposal
         public void ClearItems()
         {
             // Each pass deletes through the same path as the Delete button, so listeners get one
-            // event per offer. The loop ends only once no row is selected, so it relies on
-            // listeners removing the selected row.
-            while (this.SelectedProposal != null)
+            // event per offer. The loop ends once no row is selected, no listener is attached or
+            // the duration is unrecognised, so it relies on listeners removing the selected row.
+            while (this.SelectedProposal != null && this.mProposalOrderDeleteEvent != null && this.SelectedDuration != Duration.None)
             {
                 this.OnDelete();
             }
@@ -95,7 +95,7 @@ namespace renritia.Modules.StoreModule.ViewModel.Store.Tabs.Proposal
 
             set
             {
-                this.mOrderItems = new List<aOrderItemFactory>();
+                this.mOrderItems = value;
             }
         }
 
