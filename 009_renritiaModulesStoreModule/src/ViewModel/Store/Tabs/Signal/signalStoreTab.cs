@@ -30,9 +30,10 @@ namespace renritia.Modules.StoreModule.ViewModel.Store.Tabs.Signal
 
         public void ClearItems()
         {
-            // Each pass raises the delete event for the selected row. The loop ends only when no
-            // row is selected, so the handler must remove that row from the table.
-            while (this.SelectedStrategy != -1)
+            // Each pass raises the delete event for the selected row. The loop ends when no row
+            // is selected, no handler is attached or the duration is unrecognised, so the handler
+            // must remove that row from the table.
+            while (this.SelectedStrategy != -1 && this.mSignalOrderDeleteEvent != null && this.SelectedDuration != new Duration())
                 this.OnDelete();
         }
 
@@ -46,7 +47,7 @@ namespace renritia.Modules.StoreModule.ViewModel.Store.Tabs.Signal
             }
             set
             {
-                mOrderItems = new List<aOrderItemFactory>();
+                mOrderItems = value;
                 
             }
         }
