@@ -166,6 +166,13 @@ namespace renritia.Tests
             Assert.Equal("v2", File.ReadAllText(Path.Combine(Folder, "b.dll")));
             Assert.False(File.Exists(Path.Combine(Folder, "update", "b.dll")));
             Assert.True(File.Exists(Path.Combine(Folder, "c.dll")));
+
+            // A download that fails is a failure too.
+            Scenario download = new Scenario();
+            download.AddItem(new DownloadFileOperation(new mRemoteFile("missing.dll", SourceUrl), Path.Combine(Folder, "update")));
+            download.AddItem(new DeleteFileOperation(new mFile("c.dll") { SourceDirectory = Folder }, ""));
+            ScenarioController.RunScenario(download);
+            Assert.True(File.Exists(Path.Combine(Folder, "c.dll")));
         }
 
         [Fact]

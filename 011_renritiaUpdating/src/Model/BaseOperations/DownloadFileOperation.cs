@@ -97,6 +97,7 @@ namespace renritia.Updating.Model.BaseOperations
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                throw;
             }
         }
 
