@@ -45,7 +45,10 @@ namespace renritia.Updating.Model
 
         public Scenario Clone()
         {
-            return (Scenario)this.MemberwiseClone();
+            Scenario clone = (Scenario)this.MemberwiseClone();
+            if (this.OperationList != null)
+                clone.OperationList = new List<OperationFactory>(this.OperationList);
+            return clone;
         }
 
         public void AddScenario(Scenario inScenario)
