@@ -43,6 +43,7 @@ namespace renritia.Updating.Model.Store
             }
             catch (Exception)
             {
+                readObj = null;
             }
             return readObj;
         }
