@@ -246,7 +246,7 @@ namespace renritia.Components.Controls.Proposal
         /// </summary>
         void UpdatePrice()
         {
-            if (mSelectedTab != null)
+            if (mSelectedTab != null && mSelectedTab.Proposal != null)
             {
                 UpdatePrice(mSelectedTab.Proposal);
             }
@@ -371,6 +371,8 @@ namespace renritia.Components.Controls.Proposal
                 }
 
                 mTabPageList.Clear();
+                mSelectedTab = null;
+                ClearTabPage();
 
                 // Raised only when there were pages to remove.
                 OnActivePanelChanged(EventArgs.Empty);
