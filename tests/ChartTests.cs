@@ -329,6 +329,13 @@ namespace renritia.Tests
             f.Ui(() => Get<ToolStripMenuItem>(chart, "ChartContextMenu_SaveAs").PerformClick());
             using (System.Drawing.Image image = System.Drawing.Image.FromFile(file))
                 Assert.Equal(f.Ui(() => MsChart(chart).Size), image.Size);
+
+            // The format follows the ending whatever its case.
+            file = Path.Combine(f.Folder, "chart.PNG");
+            f.Answer(d => SaveAs(d, file));
+            f.Ui(() => Get<ToolStripMenuItem>(chart, "ChartContextMenu_SaveAs").PerformClick());
+            using (System.Drawing.Image image = System.Drawing.Image.FromFile(file))
+                Assert.Equal(System.Drawing.Imaging.ImageFormat.Png, image.RawFormat);
         }
 
         [Fact]

@@ -948,7 +948,6 @@ namespace renritia.Charts.View
                     "|JPEG (*.jpg)|*.jpg" +
                     "|EMF (*.emf)|*.emf" +
                     "|PNG (*.png)|*.png" +
-                    "|SVG (*.svg)|*.svg" +
                     "|GIF (*.gif)|*.gif" +
                     "|TIFF (*.tif)|*.tif";
                 // FilterIndex is 1-based, so 2 preselects JPEG.
@@ -956,30 +955,30 @@ namespace renritia.Charts.View
                 sfd.RestoreDirectory = true;
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {
-                    // The format follows the file name's ending, matched case-sensitively; any
-                    // other ending, svg included, is saved as Bmp.
+                    // The format follows the file name's ending, matched case-insensitively; any
+                    // other ending is saved as Bmp.
                     ChartImageFormat ext = ChartImageFormat.Bmp;
-                    if (sfd.FileName.EndsWith("bmp"))
+                    if (sfd.FileName.EndsWith("bmp", StringComparison.OrdinalIgnoreCase))
                     {
                         ext = ChartImageFormat.Bmp;
                     }
-                    else if (sfd.FileName.EndsWith("jpg"))
+                    else if (sfd.FileName.EndsWith("jpg", StringComparison.OrdinalIgnoreCase))
                     {
                         ext = ChartImageFormat.Jpeg;
                     }
-                    else if (sfd.FileName.EndsWith("emf"))
+                    else if (sfd.FileName.EndsWith("emf", StringComparison.OrdinalIgnoreCase))
                     {
                         ext = ChartImageFormat.Emf;
                     }
-                    else if (sfd.FileName.EndsWith("gif"))
+                    else if (sfd.FileName.EndsWith("gif", StringComparison.OrdinalIgnoreCase))
                     {
                         ext = ChartImageFormat.Gif;
                     }
-                    else if (sfd.FileName.EndsWith("png"))
+                    else if (sfd.FileName.EndsWith("png", StringComparison.OrdinalIgnoreCase))
                     {
                         ext = ChartImageFormat.Png;
                     }
-                    else if (sfd.FileName.EndsWith("tif"))
+                    else if (sfd.FileName.EndsWith("tif", StringComparison.OrdinalIgnoreCase))
                     {
                         ext = ChartImageFormat.Tiff;
                     }
