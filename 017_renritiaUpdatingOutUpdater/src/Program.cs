@@ -29,8 +29,8 @@ namespace renritia.Updating.OutUpdater {
                   OperationFactory operationFactory = uninstallOperationList [uninstallOperationList.Count - 1];
                   scenario.AddItem (operationFactory);
 
-                  // The cast throws if fsItem is not an mFile; the outer catch then ends the run
-                  // without any message.
+                  // The cast throws if fsItem is not an mFile; the outer catch then reports the
+                  // error and ends the run with a failure code.
                   string mainProcessName = ((mFile)operationFactory.fsItem).FileName;
                   // Drops the last four characters, e.g. "App.exe" becomes "App", because
                   // GetProcessesByName matches names without the extension.
@@ -42,8 +42,9 @@ namespace renritia.Updating.OutUpdater {
             }
             // Also printed when no scenario was loaded.
             Console.WriteLine ("Updates has been installed successfully.");
-         } catch {
-            // ignored
+         } catch (Exception ex) {
+            Console.WriteLine (ex.ToString ());
+            Environment.ExitCode = 1;
          }
       }
 
