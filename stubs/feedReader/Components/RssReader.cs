@@ -1,5 +1,5 @@
 // Stand-in for the feedReader RSS library (not available from any registry).
-// Written for this project from its callers in 005_renritiaModulesFeedModule.
+// Written for this project from its callers in renritia.Modules.FeedModule.
 
 using System;
 using System.Collections.Generic;
