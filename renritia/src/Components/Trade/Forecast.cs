@@ -60,7 +60,7 @@ namespace renritia.Components.Trade
         /// </summary>
         public bool Equals(Forecast other)
         {
-            if (other != null && other != null && this.Cue == other.Cue && this.Strategy == other.Strategy)
+            if (other != null && this.Cue == other.Cue && this.Strategy == other.Strategy)
                 return true;
             else
                 return false;

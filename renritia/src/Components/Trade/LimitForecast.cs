@@ -106,7 +106,7 @@ namespace renritia.Components.Trade
         {
             // List.Equals compares references, so this is true only when both forecasts share the
             // same OfferList instance, as clones do.
-            if (other != null && other != null && this.Cue == other.Cue && this.Strategy == other.Strategy && this.OfferList.Equals(other.OfferList))
+            if (other != null && this.Cue == other.Cue && this.Strategy == other.Strategy && this.OfferList.Equals(other.OfferList))
                 return true;
             else
                 return false;
