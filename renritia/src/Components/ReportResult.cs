@@ -94,18 +94,13 @@ namespace renritia.Components
 
         public static void SaveToFile( string text, string path )
         {
-            try
+            using ( FileStream fs = new FileStream( path, FileMode.Create, FileAccess.Write ) )
             {
-                using ( FileStream fs = new FileStream( path, FileMode.Create, FileAccess.Write ) )
-                {
-                    // ASCII encoding turns any non-ASCII character into '?'.
-                    byte[] buffer = System.Text.Encoding.ASCII.GetBytes( text );
-                    fs.Write( buffer, 0, buffer.Length );
-                    fs.Close();
-                }
+                // ASCII encoding turns any non-ASCII character into '?'.
+                byte[] buffer = System.Text.Encoding.ASCII.GetBytes( text );
+                fs.Write( buffer, 0, buffer.Length );
+                fs.Close();
             }
-            catch ( Exception)
-            { throw; }
         }      
 
         /// <summary>
