@@ -217,6 +217,10 @@ namespace renritia.Tests
                 var page = ViewController.ForecastSettingsPage;
                 ComboBox zones = Get<ComboBox>(ViewController.ForecastSettingsPanel, "TimeZoneValue");
                 CheckBox calendarOnTop = Get<CheckBox>(ViewController.ForecastSettingsPanel, "cbxEconomicCalendar");
+                // A half-hour zone west of UTC shows and sorts by its own offset.
+                int caracas = zones.Items.IndexOf("(-4:30) Caracas");
+                Assert.StartsWith("(-5:00)", (string)zones.Items[caracas - 1]);
+                Assert.StartsWith("(-4:00)", (string)zones.Items[caracas + 1]);
                 page.Manager.SetDefaultSettings();
                 int zone = dmTimeZoneInfo.getTimeZoneIndexList(17) == 3 ? 4 : 3;
                 zones.SelectedIndex = zone;

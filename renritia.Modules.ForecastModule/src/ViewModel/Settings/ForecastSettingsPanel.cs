@@ -109,11 +109,11 @@ namespace renritia.Modules.ForecastModule.ViewModel.Settings
 		{
 			foreach (var timeZoneInfo in dmTimeZoneInfo.TimeZones)
 			{
-				string minutes = timeZoneInfo.UTCTime.Minutes.ToString();
+				string minutes = Math.Abs(timeZoneInfo.UTCTime.Minutes).ToString();
 				if (minutes == "0")
 					minutes = "00";
 				// Gives text such as "(3:00) Name". Only zero minutes are padded, so an offset
-				// with 30 minutes shows as "5:30".
+				// with 30 minutes shows as "5:30", and one west of UTC as "-4:30".
 				TimeZoneValue.Items.Add(String.Format("({0}:{1}) {2}", timeZoneInfo.UTCTime.Hours.ToString(), minutes, timeZoneInfo.StandardName));
 			}
 		}

@@ -16,7 +16,8 @@ namespace renritia.Components.Time
         {
             ID = inID;
             StandardName = inStandardName;
-            UTCTime = new TimeSpan( inHour, inMinutes, 0 );
+            // The minutes take the hour's sign, so -4 and 30 give -4:30.
+            UTCTime = new TimeSpan( inHour, inHour < 0 ? -inMinutes : inMinutes, 0 );
         }
         
         public int ID { get; set; }
