@@ -220,6 +220,13 @@ namespace renritia.Tests
                 DataGridViewRow row = Get<DataGridView>(ViewController.SignalStoreTab, "signalOrderItemTable").Rows[0];
                 Assert.Equal(item.Strategy.ToString(), row.Cells[0].Value);
                 Assert.Equal("3 months", row.Cells[3].Value);
+
+                // With no strategy selected, Done adds nothing.
+                ComboBox strategies = Get<ComboBox>(ViewController.SignalOrderItemForm, "StrategyValue");
+                strategies.SelectedIndex = -1;
+                Click(Get<Button>(ViewController.SignalOrderItemForm, "btnDone"));
+                strategies.SelectedIndex = 0;
+                Assert.Single(ViewController.SignalStoreTab.OrderItems);
             });
         }
 
@@ -371,17 +378,20 @@ namespace renritia.Tests
         }
 
         [Fact]
-        public void SignedOut_TheFinancesItemIsDisabled()
+        public void SignedOut_TheFinancesAndCheckoutItemsAreDisabled()
         {
             f.Ui(() =>
             {
                 Assert.True(ViewController.FinancesMenuItem.Enabled);
+                Assert.False(ViewController.CheckoutsMenuItem.Enabled);
 
                 f.Manager.Disconnect();
                 Assert.False(ViewController.FinancesMenuItem.Enabled);
+                Assert.False(ViewController.CheckoutsMenuItem.Enabled);
 
                 f.SignIn();
                 Assert.True(ViewController.FinancesMenuItem.Enabled);
+                Assert.True(ViewController.CheckoutsMenuItem.Enabled);
             });
         }
     }

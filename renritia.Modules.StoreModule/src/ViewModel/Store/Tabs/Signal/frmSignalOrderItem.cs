@@ -231,14 +231,14 @@ namespace renritia.Modules.StoreModule.ViewModel.Store.Tabs.Signal
 
         private void NotifySignalOrderAdd()
         {
-            // With no subscriber, no order item is built and Done only hides the form.
-            if (this.mSignalOrderAddEvent != null)
+            // With no subscriber, or no strategy selected, no order item is built and Done only
+            // hides the form.
+            if (this.mSignalOrderAddEvent != null && Strategy != null)
             {
                 mSignalOrderEventArgs e = new mSignalOrderEventArgs();
 
                 simpleSignalOrderItem signalOrderItem = new simpleSignalOrderItem();
                 ((aOrderItemFactory)signalOrderItem).Description = Description;
-                // A strategy must be selected here, because its Number is read directly.
                 signalOrderItem.Strategy = Strategy.Number;
                 signalOrderItem.Duration = Duration;
                 signalOrderItem.SmsInforming = SMSInforming;

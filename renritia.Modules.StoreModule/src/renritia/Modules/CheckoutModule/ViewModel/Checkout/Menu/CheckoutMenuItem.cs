@@ -45,12 +45,10 @@ namespace renritia.Modules.CheckoutModule.ViewModel.Checkout.Menu {
 			switch (args.ConnectionStatus) {
 				default:
 					break;
-				// A disconnected status applies the connected state here, so it enables or
-				// disables the item the same way as a connected status.
 				case ConnectionStatus.Disconnected:
 					// Status events can arrive off the UI thread, so Enabled is changed through
 					// the wrapper.
-					ThreadSafeWrapper.Wrap(BecomeConnected);
+					ThreadSafeWrapper.Wrap(BecomeDisconnected);
 					break;
 				case ConnectionStatus.Unavailable:
 					ThreadSafeWrapper.Wrap(BecomeDisconnected);
