@@ -64,6 +64,21 @@ namespace renritia.Tests
 
             // A cue on the very first candle is in the market from there on.
             Assert.Equal(1.0, DataController.GetInMarket(Candles(l_Strategy.Number, ForecastType.Buy, 100, 101, 102, 103), l_Strategy.Number));
+
+            // The offers' replay takes a candle without a limit forecast as Stop and goes on to the end.
+            DataController.GetProfitCurveWithOffers(l_Gap, l_Strategy.Number, l_FI, l_Stat, out l_Curve, out l_Reports);
+            Assert.Equal(new List<double> { 10000, 10000, 10000 }, l_Curve);
+        }
+
+        [Fact]
+        public void PortfolioProfitAfterTheLastCandleIsTheLastValue()
+        {
+            var l_Assets = new Assets(1);
+            l_Assets.AddProfitItems(new KeyValuePair<Candle, double>(new Candle { Date = new DateTime(2026, 1, 5) }, 10),
+                new KeyValuePair<Candle, double>(new Candle { Date = new DateTime(2026, 1, 6) }, 25));
+            var l_Portfolio = new Portfolio();
+            l_Portfolio.AddAssets(l_Assets);
+            Assert.Equal(25, PortfolioController.getPortfolioProfitOnDate(l_Portfolio, new DateTime(2026, 1, 9)));
         }
 
         [Fact]

@@ -487,14 +487,14 @@ namespace renritia.Controllers
 
                     inDayInterval = (!cdPreprevious.IsTheSameDate(cdPrevious));
                     
-                    // The casts assume every forecast of this strategy is a LimitForecast. Any
-                    // other type throws here and ends the replay through the catch.
-                    LimitForecast prevForecast = (LimitForecast)(cdPreprevious.ForecastList.Find(
-                        delegate(Forecast fcItem) { return (fcItem.Strategy == inStrategyNumber); }));
-                    LimitForecast currentForecast = (LimitForecast)(cdPrevious.ForecastList.Find(
-                        delegate(Forecast fcItem) { return (fcItem.Strategy == inStrategyNumber); }));
-                    LimitForecast nextForecast = (LimitForecast)(cdCurrent.ForecastList.Find(
-                        delegate(Forecast fcItem) { return (fcItem.Strategy == inStrategyNumber); }));
+                    // A candle with no limit forecast of this strategy counts as Stop, with no
+                    // volume and no offers.
+                    LimitForecast prevForecast = (cdPreprevious.ForecastList.Find(
+                        delegate(Forecast fcItem) { return (fcItem.Strategy == inStrategyNumber); }) as LimitForecast) ?? new LimitForecast(inStrategyNumber);
+                    LimitForecast currentForecast = (cdPrevious.ForecastList.Find(
+                        delegate(Forecast fcItem) { return (fcItem.Strategy == inStrategyNumber); }) as LimitForecast) ?? new LimitForecast(inStrategyNumber);
+                    LimitForecast nextForecast = (cdCurrent.ForecastList.Find(
+                        delegate(Forecast fcItem) { return (fcItem.Strategy == inStrategyNumber); }) as LimitForecast) ?? new LimitForecast(inStrategyNumber);
 
                     // Offers are checked against the candle that follows their forecast; the last
                     // iteration passes an empty CandleData as the next candle.

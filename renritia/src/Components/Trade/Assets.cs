@@ -71,12 +71,11 @@ namespace renritia.Components.Trade
 
         /// <summary>
         /// Assumes entries were added in ascending date order. With no exact match it returns the
-        /// value just before the first later date. That value is 0 if the first entry is already
-        /// later, or if no entry is later.
+        /// value just before the first later date, or the last value if no entry is later. That
+        /// value is 0 if the first entry is already later.
         /// </summary>
         public double getProfitOnDate(DateTime inDate)
         {
-            double profit = 0;
             KeyValuePair<Candle, double> previousProfitItem = new KeyValuePair<Candle, double>();
             foreach (KeyValuePair<Candle, double> profitItem in ProfitCurve)
             {
@@ -90,7 +89,7 @@ namespace renritia.Components.Trade
                 }
                 previousProfitItem = profitItem;
             }
-            return profit;
+            return previousProfitItem.Value;
         }
         #endregion
 
